@@ -34,9 +34,7 @@ namespace SecureStorage
 					isfs.Close();
 					TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
 					des.IV= new byte[]{0,1, 2, 3, 4, 5, 6, 7}; 
-					PasswordDeriveBytes pdb = new PasswordDeriveBytes(passPhrase,
-						new byte[]{8, 9, 10, 11});
-					des.Key = pdb.CryptDeriveKey("TripleDES", "SHA1", 192, des.IV);
+					des.Key = CryptDeriveKey(passPhrase);
 					MemoryStream ms_output = new MemoryStream();
 					CryptoStream decStream = new CryptoStream(ms_output,
 						des.CreateDecryptor(), 
@@ -86,9 +84,7 @@ namespace SecureStorage
 			ret=System.Security.Cryptography.ProtectedData.Protect(inp, new byte[]{0x00, 0x01}, DataProtectionScope.LocalMachine);
 			TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
 			des.IV= new byte[]{0,1, 2, 3, 4, 5, 6, 7}; 
-			PasswordDeriveBytes pdb = new PasswordDeriveBytes(passPhrase,
-				new byte[]{8, 9, 10, 11});
-			des.Key = pdb.CryptDeriveKey("TripleDES", "SHA1", 192, des.IV);
+			des.Key = CryptDeriveKey(passPhrase);
 			MemoryStream ms_output = new MemoryStream();
 			CryptoStream encStream = new CryptoStream(ms_output,
 				des.CreateEncryptor(), 
@@ -104,6 +100,26 @@ namespace SecureStorage
 			IsolatedStorageFileStream isfs=new IsolatedStorageFileStream(filename, FileMode.Create, storage);
 			isfs.Write(output, 0, output.Length);
 			isfs.Close();
+		}
+		/// <summary>
+		/// The 192-bit TripleDES key that CryptDeriveKey makes from a SHA1 hash of the pass phrase,
+		/// derived here because Mono does not support PasswordDeriveBytes.CryptDeriveKey.
+		/// </summary>
+		private static byte[] CryptDeriveKey(String passPhrase)
+		{
+			SHA1 sha=SHA1.Create();
+			byte[] hash=sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(passPhrase));
+			byte[] inner=new byte[64];
+			byte[] outer=new byte[64];
+			for(int i=0;i<64;i++)
+			{
+				inner[i]=(byte)(0x36^(i<hash.Length?hash[i]:0));
+				outer[i]=(byte)(0x5C^(i<hash.Length?hash[i]:0));
+			}
+			byte[] key=new byte[24];
+			Buffer.BlockCopy(sha.ComputeHash(inner), 0, key, 0, 20);
+			Buffer.BlockCopy(sha.ComputeHash(outer), 0, key, 20, 4);
+			return key;
 		}
 		private static String GetGUID()
 		{

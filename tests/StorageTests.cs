@@ -1,0 +1,54 @@
+using System;
+using SecureStorage;
+using Xunit;
+
+namespace Tests
+{
+    public class StorageTests
+    {
+        [Fact]
+        public void SavedObjectIsReadBackByNewStorage()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N") + ".bin";
+            try
+            {
+                new Storage(true, name).SaveObject("Playlist", "a value");
+                Storage again = new Storage(true, name);
+                Assert.True(again.Contains("Playlist"));
+                Assert.Equal("a value", again.LoadObject("Playlist"));
+                Assert.Null(again.LoadObject("missing"));
+            }
+            finally
+            {
+                Storage.DeleteFile(name);
+            }
+        }
+
+        [Fact]
+        public void CheckPasswordTellsRightFromWrongAndUnknown()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N") + ".bin";
+            try
+            {
+                new Storage(true, name).SavePassword("user", "secret");
+                Storage again = new Storage(true, name);
+                Assert.True(again.CheckPassword("user", "secret"));
+                Assert.False(again.CheckPassword("user", "Secret"));
+                Assert.False(again.CheckPassword("nobody", "secret"));
+            }
+            finally
+            {
+                Storage.DeleteFile(name);
+            }
+        }
+
+        [Fact]
+        public void DeleteFileLeavesNothingStored()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N") + ".bin";
+            new Storage(true, name).SaveObject("key", 5);
+            Storage.DeleteFile(name);
+            Assert.False(new Storage(true, name).Contains("key"));
+        }
+    }
+}

@@ -53,7 +53,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// A two-second .m4a laid out as iTunes writes one: a 32-byte ftyp, moov (trak with mdhd,
+        /// A two-second .m4a laid out as iTunes writes one: a 32-byte ftyp, moov (mvhd, trak with mdhd,
         /// then udta with meta, hdlr and ilst), free space, then mdat.
         /// </summary>
         public static string M4a(string folder, string name, string title, string artist)
@@ -61,7 +61,8 @@ namespace Tests
             byte[] mdhd = Box("mdhd", new byte[4], new byte[8], BigEndian(44100), BigEndian(88200), new byte[] { 0x55, 0xC4, 0, 0 });
             byte[] hdlr = Box("hdlr", new byte[8], Text("mdirappl"), new byte[10]);
             byte[] ilst = Box("ilst", Item("\u00A9nam", title), Item("\u00A9ART", artist));
-            byte[] moov = Box("moov", Box("trak", Box("mdia", mdhd)), Box("udta", Box("meta", new byte[4], hdlr, ilst)));
+            byte[] mvhd = Box("mvhd", new byte[12], BigEndian(1000), BigEndian(2000), new byte[80]);
+            byte[] moov = Box("moov", mvhd, Box("trak", Box("mdia", mdhd)), Box("udta", Box("meta", new byte[4], hdlr, ilst)));
             string path = Path.Combine(folder, name);
             using (FileStream file = File.Create(path))
             {

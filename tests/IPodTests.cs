@@ -9,15 +9,15 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Tests that put stand-in iPods in the working directory run one at a time, each in a new
-    /// working directory.
+    /// Tests that set up stand-ins for the whole process (iPods in the working directory, the CD
+    /// drive variable) run one at a time.
     /// </summary>
-    [CollectionDefinition("iPod", DisableParallelization = true)]
-    public class IPodCollection
+    [CollectionDefinition("StandIns", DisableParallelization = true)]
+    public class StandInCollection
     {
     }
 
-    [Collection("iPod")]
+    [Collection("StandIns")]
     public class IPodTests
     {
         public IPodTests()

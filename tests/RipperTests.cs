@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("StandIns")]
     public class RipperTests
     {
         private delegate void StatusDelegate(double pos);

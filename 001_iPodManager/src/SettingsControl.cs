@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using iPod_Musictransfer;
 using MusicPlayer;
 using FileBrowser;
-using UltraID3Lib;
+using HundredMilesSoftware.UltraID3Lib;
 using MP3_Ripper;
 using System.Media;
 using CD_Ripper;

@@ -7,7 +7,6 @@ namespace iPod_Manager {
 	using Glass;
 	using MusicPlayer;
 	using SecureStorage;
-	using Schematrix;
 	
 	public class TransferToIpod : BaseControl {
 		public MusicLibrary Library;

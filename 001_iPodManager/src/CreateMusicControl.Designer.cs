@@ -788,7 +788,6 @@ namespace iPod_Manager
             this.label22.TabIndex = 29;
             this.label22.Text = "     What would you like to do with the music?";
             this.label22.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.label22.Visible = false;
             // 
             // checkBoxRipCDAddToLibrary
             // 
@@ -801,7 +800,6 @@ namespace iPod_Manager
             this.checkBoxRipCDAddToLibrary.TabIndex = 30;
             this.checkBoxRipCDAddToLibrary.Text = "Add to Library";
             this.checkBoxRipCDAddToLibrary.UseVisualStyleBackColor = true;
-            this.checkBoxRipCDAddToLibrary.Visible = false;
             // 
             // checkBoxRipCDAddToIPod
             // 
@@ -814,7 +812,6 @@ namespace iPod_Manager
             this.checkBoxRipCDAddToIPod.TabIndex = 31;
             this.checkBoxRipCDAddToIPod.Text = "Copy To iPod";
             this.checkBoxRipCDAddToIPod.UseVisualStyleBackColor = true;
-            this.checkBoxRipCDAddToIPod.Visible = false;
             // 
             // glassButtonBack
             // 

@@ -329,6 +329,8 @@ namespace iPod_Manager
                         cdIndices[i] = checkedListBoxCDTracks.CheckedIndices[i];
 
                         Tags[i] = new AudioTag();
+                        string[] trackText = ((string)(checkedListBoxCDTracks.Items[cdIndices[i]])).Split(' ');
+                        Tags[i].TrackNumer = Convert.ToInt32(trackText[trackText.Length - 1]);
                     }
 
                     string[] tmpStringArray = ((string)(checkedListBoxCDTracks.Items[cdIndices[0]])).Split(' ');

@@ -86,6 +86,7 @@ namespace iPod_Manager
                 // because the Copier is built from strFWID.
                 this.Disable();
                 this.driveLetter = DetectedDriveLetter;
+                this.createMusicControl1.DriveLetter = this.driveLetter;
                 LoadSettings();
                 
                 strFWID = GetFirewireID(DetectedDriveLetter);
@@ -119,6 +120,8 @@ namespace iPod_Manager
             this.ctlNormalizeFolder1.Playlist = this.playlist;
             this.ctlNormalizeMusic1.Playlist = this.playlist;
             this.transferToIpod1.CopyToIPod += new EventHandler(this.AddFilesToIPod);
+            this.createMusicControl1.AddRippedFilesToLibrary += new EventHandler(this.AddRippedFilesToLibrary);
+            this.createMusicControl1.AddRippedFilesToIPod += new EventHandler(this.AddRippedFilesToIPod);
             this.deleteFromiPodControl1.glassButtonDeleteFromIPod.Click +=new EventHandler(DeleteFromiPod);
             this.transferFromIpod1.glassButtonCopyFromIPod.Click += new EventHandler(CopyFromiPod);
             // Created last, so the WndProc override has to tolerate a null detector for messages
@@ -226,6 +229,7 @@ namespace iPod_Manager
 
                 this.Disable();
                 this.driveLetter = e.Drive[0].ToString();
+                this.createMusicControl1.DriveLetter = this.driveLetter;
                 LoadSettings();
 
                 strFWID = GetFirewireID(this.driveLetter);
@@ -355,6 +359,7 @@ namespace iPod_Manager
                 this.deleteFromiPodControl1.listViewIPod.Items.Clear();
                 ToggleIpodConnectedImage();
                 blIpodConnected = false;
+                this.createMusicControl1.DriveLetter = "NO";
             }
         }
 
@@ -753,6 +758,42 @@ namespace iPod_Manager
         }
 
         /// <summary>
+        /// The rip wizard's files for the iPod join the queue the copy timer drains.
+        /// </summary>
+        private void AddRippedFilesToIPod(object sender, EventArgs e)
+        {
+            foreach (string path in this.createMusicControl1.RippedFiles)
+                this.FilesToCopy.Enqueue(path);
+            this.transferToIpod1.prbProgress.Maximum = this.FilesToCopy.Count;
+        }
+
+        /// <summary>
+        /// The rip wizard's files join the shared playlist, saved as the other screens save it.
+        /// </summary>
+        private void AddRippedFilesToLibrary(object sender, EventArgs e)
+        {
+            foreach (string path in this.createMusicControl1.RippedFiles)
+            {
+                try
+                {
+                    MP3_Ripper.Tagger tag = new MP3_Ripper.Tagger(path);
+                    MusicFile m = new MusicFile(path, String.IsNullOrEmpty(tag.Tag.Title) ? System.IO.Path.GetFileNameWithoutExtension(path) : tag.Tag.Title);
+                    m.Album = tag.Tag.Album;
+                    m.Artist = tag.Tag.Performers.Length > 0 ? tag.Tag.Performers[0] : "";
+                    m.Genre = tag.Tag.Genres.Length > 0 ? tag.Tag.Genres[0] : "";
+                    m.Typ = tag.IsVBR ? "MP3_VBR" : "MP3_CBR";
+                    this.playlist.AddFile(m);
+                }
+                catch
+                {
+                    MessageBox.Show("MP3 File " + path + " not added to playlist, it appears to be corrupt.", "Error adding to playlist", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
+            }
+            this.storage.SaveObject("Playlist", this.playlist);
+            this.playMusicControl1.Actualize();
+        }
+
+        /// <summary>
         /// Updates the transfer progress bar and label from the queue size. When all files are done
         /// it reloads the device lists and re-enables the copy button. It does nothing during a
         /// sync.
@@ -1144,7 +1185,7 @@ namespace iPod_Manager
                             // The tag title is used if present, otherwise the file name. Leading
                             // spaces and dashes are stripped, so " - Song" becomes "Song". The
                             // same stripping is applied to device titles before they are compared.
-                            string name = t.Tag.Title.Length > 0 ? t.Tag.Title : System.IO.Path.GetFileNameWithoutExtension(file);
+                            string name = !String.IsNullOrEmpty(t.Tag.Title) ? t.Tag.Title : System.IO.Path.GetFileNameWithoutExtension(file);
                             while (name.StartsWith(" ") || name.StartsWith("-"))
                             {
                                 name = name.Substring(1);

@@ -120,6 +120,7 @@ namespace iPod_Manager
             // 
             // listBoxFiles
             // 
+            this.listBoxFiles.BackColor = System.Drawing.SystemColors.Window;
             this.listBoxFiles.HorizontalScrollbar = true;
             this.listBoxFiles.Location = new System.Drawing.Point(3, 73);
             this.listBoxFiles.Name = "listBoxFiles";

@@ -15,7 +15,7 @@ namespace Tests
     /// one-track stand-in CD drive (without a drive the rip screen stops the start with a message).
     /// </summary>
     [Collection("StandIns")]
-    public class MainMenuTests : IDisposable
+    public partial class MainMenuTests : IDisposable
     {
         private readonly string home = Environment.CurrentDirectory;
 
@@ -25,6 +25,7 @@ namespace Tests
             string disc = Media.NewFolder();
             Media.Wav(disc, "01.wav", 1);
             Environment.SetEnvironmentVariable(CD_Ripper.CDDrive.Variable, "Q=" + disc);
+            SecureStorage.Storage.DeleteFile("iPodManagerLibrary.bin");
         }
 
         public void Dispose()
@@ -33,9 +34,32 @@ namespace Tests
             Environment.CurrentDirectory = home;
         }
 
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Calls a screen's handler as its button or key does.
+        /// </summary>
+        public static object Call(object owner, string method, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(method, Members).Invoke(owner, arguments);
+        }
+
+        /// <summary>
+        /// Lets the window's timers and posted calls run for a while.
+        /// </summary>
+        public static void Pump(int milliseconds)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         /// <summary>

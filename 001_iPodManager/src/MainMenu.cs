@@ -795,8 +795,8 @@ namespace iPod_Manager
 
         /// <summary>
         /// Updates the transfer progress bar and label from the queue size. When all files are done
-        /// it reloads the device lists and re-enables the copy button. It does nothing during a
-        /// sync.
+        /// and the copy worker has finished (the timer has saved the database), it reloads the
+        /// device lists and re-enables the copy button. It does nothing during a sync.
         /// </summary>
         private void OnFileCopiedToIPod(object sender, System.EventArgs e)
         {
@@ -806,7 +806,7 @@ namespace iPod_Manager
                     this.transferToIpod1.prbProgress.Value = 1;
                 this.transferToIpod1.prbProgress.Value = this.transferToIpod1.prbProgress.Maximum - this.FilesToCopy.Count;
                 this.transferToIpod1.lblStatus.Text = (this.transferToIpod1.prbProgress.Maximum - this.FilesToCopy.Count) + "/" + this.transferToIpod1.prbProgress.Maximum;
-                if (this.transferToIpod1.prbProgress.Value == this.transferToIpod1.prbProgress.Maximum)
+                if (this.transferToIpod1.prbProgress.Value == this.transferToIpod1.prbProgress.Maximum && this.copying == false)
                 {
                     this.transferToIpod1.lblStatus.Text = "Done";
                     this.FillIpodMusicLists();

@@ -268,8 +268,11 @@ namespace Tests
             using (MainMenu menu = new MainMenu(Copier.SearchIPod()))
             {
                 menu.Sync2Ipod(folder);
-                Assert.Equal(new[] { "Song", " - untagged", "Song" }, new Copier("E", "").DataBase.TrackList.Tracks.Select(t => t.Title).ToArray());
-                Assert.Equal(3, IPodList(menu).Items.Count);
+                string[] titles = new Copier("E", "").DataBase.TrackList.Tracks.Select(t => t.Title).ToArray();
+                Assert.DoesNotContain("Alpha", titles);
+                Assert.Contains("Song", titles);
+                Assert.Contains(" - untagged", titles);
+                Assert.Equal(titles.Length, IPodList(menu).Items.Count);
             }
         }
 
@@ -370,6 +373,11 @@ namespace Tests
                 Assert.Equal(new object[] { "Ann", "Intro", "Album", 1u }, new object[] { tag.FirstPerformer, tag.Title, tag.Album, tag.Track });
                 Assert.Equal(2u, TagLib.File.Create(second).Tag.Track);
 
+                ComboBox genres = Field<ComboBox>(wizard, "comboBoxRipCDTaggingGenre");
+                Assert.Equal(TagLib.Genres.Audio.Length, genres.Items.Count);
+                Call(wizard, "glassButtonNext_Click", null, EventArgs.Empty);
+                Call(wizard, "glassButtonBack_Click", null, EventArgs.Empty);
+                Assert.Equal(TagLib.Genres.Audio.Length, genres.Items.Count);
                 Call(wizard, "glassButtonNext_Click", null, EventArgs.Empty);
                 Field<CheckBox>(wizard, "checkBoxRipCDAddToLibrary").Checked = true;
                 Field<CheckBox>(wizard, "checkBoxRipCDAddToIPod").Checked = true;

@@ -755,6 +755,7 @@ namespace iPod_Manager
                 try
                 {
                     HundredMilesSoftware.UltraID3Lib.UltraID3 tag = new HundredMilesSoftware.UltraID3Lib.UltraID3();
+                    comboBoxRipCDTaggingGenre.Items.Clear();
                     foreach (HundredMilesSoftware.UltraID3Lib.GenreInfo Genre in tag.GenreInfos)
                     {
                         // Genre entries numbered 255 are left out of the choice list.

@@ -31,7 +31,6 @@ namespace CD_Ripper
         private const int ChunkSize = 13 * 2352;
 
         private string folder;
-        private bool locked;
         private List<string> tracks = new List<string>();
 
         private static string Setting(out char letter)
@@ -138,23 +137,22 @@ namespace CD_Ripper
             return total;
         }
 
+        /// <summary>
+        /// A folder has no tray to lock: true while a disc is open.
+        /// </summary>
         public bool LockCD()
         {
-            locked = folder != null;
-            return locked;
+            return folder != null;
         }
 
         public bool UnLockCD()
         {
-            bool wasLocked = locked;
-            locked = false;
-            return wasLocked;
+            return folder != null;
         }
 
         public void Close()
         {
             folder = null;
-            locked = false;
             tracks.Clear();
         }
     }

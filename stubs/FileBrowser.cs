@@ -1,7 +1,7 @@
 // Stand-in for the FileBrowser control: a folder tree beside a list of the chosen folder's files,
 // with several files selectable. StartUpDirectory Desktop starts at the user's desktop (or home
-// folder when there is none), MyComputer at the file system's roots; with blShowMusicOnly the list
-// holds only the music files the screens take.
+// folder when there is none), MyComputer at a "My Computer" node, which names no folder and holds
+// the file system's roots; with blShowMusicOnly the list holds only the music files the screens take.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -173,15 +173,21 @@ namespace FileBrowser
         private void ShowRoots()
         {
             tree.Nodes.Clear();
+            TreeNodeCollection nodes = tree.Nodes;
             List<string> roots = new List<string>();
             if (startUpDirectory == SpecialFolders.Desktop)
             {
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 roots.Add(Directory.Exists(desktop) ? desktop : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
             }
+            else
+            {
+                // "My Computer" names no folder; it holds the drives.
+                nodes = tree.Nodes.Add("My Computer").Nodes;
+            }
             roots.AddRange(Directory.GetLogicalDrives());
             foreach (string root in roots)
-                tree.Nodes.Add(FolderNode(root, root));
+                nodes.Add(FolderNode(root, root));
             if (tree.Nodes.Count > 0)
                 tree.SelectedNode = tree.Nodes[0];
         }

@@ -112,7 +112,7 @@ namespace Tests
             Assert.Equal(100, progress[progress.Count - 1]);
             new System.Xml.Serialization.XmlSerializer(typeof(BackupResult)).Serialize(new MemoryStream(), result);
 
-            Copier.FormatIPod(IntPtr.Zero, "E", true);
+            MainMenuTests.Answering(System.Windows.Forms.DialogResult.Yes, () => Copier.FormatIPod(IntPtr.Zero, "E", true));
             Assert.Empty(new Copier("E", "").DataBase.TrackList.Tracks);
             Assert.False(File.Exists("E:\\" + copier.DataBase.TrackList.Tracks[1].Location.Replace(":", "\\").Substring(1)));
 

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using iPod_Manager;
@@ -60,6 +61,29 @@ namespace Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Runs Action, answering each message box it shows with Answer; gives the last box's caption.
+        /// </summary>
+        public static string Answering(DialogResult answer, Action action)
+        {
+            string caption = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        if (form.Modal)
+                        {
+                            caption = form.Text;
+                            form.DialogResult = answer;
+                        }
+                };
+                timer.Start();
+                action();
+            }
+            return caption;
         }
 
         /// <summary>

@@ -86,6 +86,7 @@ namespace Tests
                 Assert.Empty(IPodList(menu).Items);
                 Assert.False(Field<TransferToIpod>(menu, "transferToIpod1").glassButtonCopyToIPod.Enabled);
                 Assert.Equal("NO", Field<CreateMusicControl>(menu, "createMusicControl1").DriveLetter);
+                Assert.False(Field<CheckBox>(Field<SettingsControl>(menu, "settingsCtl"), "checkBoxiPodAutostart").Enabled);
             }
         }
 
@@ -255,6 +256,10 @@ namespace Tests
                 Assert.Equal(new[] { "Alpha" }, Titles(screen.listViewIPod));
                 Assert.False(File.Exists("E:\\" + song.Location.Replace(":", "\\").Substring(1)));
                 Assert.Equal(-1, new Copier("E", "").DataBase.TrackList.IndexOf(song.ID));
+
+                Select(screen.listViewIPod);
+                Call(menu, "DeleteFromiPod", null, EventArgs.Empty);
+                Assert.True(screen.glassButtonDeleteFromIPod.Enabled);
             }
         }
 
@@ -270,7 +275,7 @@ namespace Tests
                 menu.Sync2Ipod(folder);
                 string[] titles = new Copier("E", "").DataBase.TrackList.Tracks.Select(t => t.Title).ToArray();
                 Assert.DoesNotContain("Alpha", titles);
-                Assert.Contains("Song", titles);
+                Assert.Single(titles, "Song");
                 Assert.Contains(" - untagged", titles);
                 Assert.Equal(titles.Length, IPodList(menu).Items.Count);
             }
@@ -290,14 +295,40 @@ namespace Tests
         }
 
         [Fact]
-        public void FormatEmptiesTheIPodLists()
+        public void FormatAsksThenEmptiesTheIPodLists()
         {
             IPodWithTwoTracks();
             using (MainMenu menu = new MainMenu(Copier.SearchIPod()))
             {
-                Call(menu, "pbxFormatIpod_Click_1", null, EventArgs.Empty);
+                Assert.Equal("Format iPod", Answering(DialogResult.No, () => Call(menu, "pbxFormatIpod_Click_1", null, EventArgs.Empty)));
+                Assert.Equal(2, new Copier("E", "").DataBase.TrackList.Tracks.Count);
+                Answering(DialogResult.Yes, () => Call(menu, "pbxFormatIpod_Click_1", null, EventArgs.Empty));
                 Assert.Empty(IPodList(menu).Items);
                 Assert.Empty(new Copier("E", "").DataBase.TrackList.Tracks);
+            }
+        }
+
+        [Fact]
+        public void RestoreFromTheWindowRunsAgain()
+        {
+            IPodWithTwoTracks();
+            string backup = Path.Combine(Media.NewFolder(), "iPodBackup.iPod");
+            Copier.Backup("E", backup, new Action<double>(delegate { }));
+            using (MainMenu menu = new MainMenu(Copier.SearchIPod()))
+            {
+                menu.blSplashShown = true;
+                menu.Show();
+                for (int run = 0; run < 2; run++)
+                {
+                    Answering(DialogResult.Yes, () => Call(menu, "pbxFormatIpod_Click_1", null, EventArgs.Empty));
+                    System.Threading.Thread restore = new System.Threading.Thread(file => Call(menu, "Restore", file));
+                    restore.IsBackground = true;
+                    restore.Start(backup);
+                    for (int wait = 0; wait < 100 && restore.IsAlive; wait++)
+                        Pump(100);
+                    Assert.False(restore.IsAlive);
+                    Assert.Equal(2, new Copier("E", "").DataBase.TrackList.Tracks.Count);
+                }
             }
         }
 
@@ -399,6 +430,7 @@ namespace Tests
             using (MainMenu menu = new MainMenu("NO"))
             {
                 ctlNormalizeFolder folderScreen = Show<ctlNormalizeFolder>(menu, "ctlNormalizeFolder1");
+                Assert.Equal("Selected Folder Invalid", Answering(DialogResult.OK, () => Call(folderScreen, "glassButtonNormalizeMusic_Click", null, EventArgs.Empty)));
                 TreeView tree = Field<TreeView>(Field<FileBrowser.Browser>(folderScreen, "flbFileBrowser"), "tree");
                 tree.Nodes.Add(folder).Tag = folder;
                 tree.SelectedNode = tree.Nodes[tree.Nodes.Count - 1];

@@ -135,7 +135,10 @@ namespace iPod_Manager
 
         private void MainMenu_Load(object sender, EventArgs e)
         {
-            
+            // Backup and Restore show the status panel from their own threads, so its windows are
+            // made here, on the UI thread, for their calls to be handed to.
+            this.statusCtl.Show();
+            this.statusCtl.Hide();
         }
         
 
@@ -358,6 +361,7 @@ namespace iPod_Manager
                 this.transferFromIpod1.listViewIPod.Items.Clear();
                 this.deleteFromiPodControl1.listViewIPod.Items.Clear();
                 ToggleIpodConnectedImage();
+                this.settingsCtl.UpdateIPod(this.driveLetter);
                 blIpodConnected = false;
                 this.createMusicControl1.DriveLetter = "NO";
             }
@@ -1322,11 +1326,11 @@ namespace iPod_Manager
         private void DeleteFromiPod(object sender, EventArgs e)
         {
             this.deleteFromiPodControl1.glassButtonDeleteFromIPod.Enabled = false;
+            this.deleteFromiPodControl1.prbProgress.Value = 0;
+            this.deleteFromiPodControl1.prbProgress.Maximum = 4;
 
             if (this.deleteFromiPodControl1.listViewIPod.SelectedItems.Count > 0)
             {
-                this.deleteFromiPodControl1.prbProgress.Value = 0;
-                this.deleteFromiPodControl1.prbProgress.Maximum = 4;
                 foreach (ListViewItem li in this.deleteFromiPodControl1.listViewIPod.SelectedItems)
                 {
                     try

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using iTunesDB;
 
 namespace iPod_Musictransfer
@@ -63,7 +64,9 @@ namespace iPod_Musictransfer
 
         /// <summary>
         /// Copies a music or video file into a random Music\Fnn folder under a short unique name
-        /// and adds it to the database, read from its tags. SaveDataBase writes the change.
+        /// and adds it to the database, read from its tags. SaveDataBase writes the change. When the
+        /// database already holds a track of the same artist, album and title, nothing is copied and
+        /// that track is returned.
         /// </summary>
         public iTunesTrackItem CopyToiPod(string FileName)
         {
@@ -83,6 +86,9 @@ namespace iPod_Musictransfer
                 if ((file.Properties.MediaTypes & TagLib.MediaTypes.Video) != 0 || Array.IndexOf(VideoExtensions, extension) >= 0)
                     track.Typ = TrackType.Video;
             }
+            foreach (iTunesTrackItem t in DataBase.TrackList.Tracks)
+                if (t.Artist == track.Artist && t.Album == track.Album && t.Title == track.Title)
+                    return t;
             track.FileType = track.Typ == TrackType.Video ? "MPEG-4 video file" : extension == ".mp3" ? "MPEG audio file" : "AAC audio file";
             track.Size = (int)new FileInfo(FileName).Length;
             track.DBID = iTunesDataBase.NewID();
@@ -119,12 +125,14 @@ namespace iPod_Musictransfer
         }
 
         /// <summary>
-        /// Erases the iPod's music and leaves an empty database. The erase is always a quick one
-        /// (QuickFormat is not consulted), and Owner, the window a format dialog would belong to,
-        /// is not needed.
+        /// Asks in a message box owned by the window Owner whether to erase, then erases the iPod's
+        /// music and leaves an empty database. No leaves the iPod as it was. The erase is always a
+        /// quick one (QuickFormat is not consulted).
         /// </summary>
         public static void FormatIPod(IntPtr Owner, string DriveLetter, bool QuickFormat)
         {
+            if (MessageBox.Show(Control.FromHandle(Owner), "All music on the iPod will be erased. Do you want to format it?", "Format iPod", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                return;
             string root = DriveLetter + ":\\";
             iTunesDataBase db;
             try

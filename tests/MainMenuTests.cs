@@ -64,7 +64,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs Action, answering each message box it shows with Answer; gives the last box's caption.
+        /// Runs action, answering each message box it shows with answer; gives the last box's caption.
         /// </summary>
         public static string Answering(DialogResult answer, Action action)
         {

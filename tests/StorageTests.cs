@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.IO.IsolatedStorage;
 using SecureStorage;
 using Xunit;
 
@@ -39,6 +41,38 @@ namespace Tests
             finally
             {
                 Storage.DeleteFile(name);
+            }
+        }
+
+        [Fact]
+        public void FileHoldingOtherTypesIsNotReadAndIsKeptAside()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N") + ".bin";
+            try
+            {
+                Storage first = new Storage(true, name);
+                first.SaveObject("Version", new Version(1, 2));
+                IsolatedStorageFile store = MainMenuTests.Field<IsolatedStorageFile>(first, "storage");
+                byte[] written = Read(store, name);
+                Storage again = new Storage(true, name);
+                Assert.False(again.Contains("Version"));
+                again.SaveObject("key", 5);
+                Assert.Equal(written, Read(store, name + ".unreadable"));
+            }
+            finally
+            {
+                Storage.DeleteFile(name);
+                Storage.DeleteFile(name + ".unreadable");
+            }
+        }
+
+        private static byte[] Read(IsolatedStorageFile store, string name)
+        {
+            using (IsolatedStorageFileStream stream = new IsolatedStorageFileStream(name, FileMode.Open, store))
+            using (MemoryStream bytes = new MemoryStream())
+            {
+                stream.CopyTo(bytes);
+                return bytes.ToArray();
             }
         }
 

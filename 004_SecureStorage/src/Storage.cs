@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Resources;
 using System.Collections;
 using System.Security.Cryptography;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace SecureStorage
@@ -51,12 +52,17 @@ namespace SecureStorage
 					outs.Write(output, 0, output.Length);
 					outs.Seek(0, SeekOrigin.Begin);
 					BinaryFormatter bf=new BinaryFormatter();
+					bf.Binder=new StoredTypesBinder();
 					objects=(Hashtable)bf.Deserialize(outs);
 					
 				}
 				catch
 				{
 					isfs.Close();
+					// The unreadable file is kept aside, so the next save does not write over it.
+					if(storage.GetFileNames(filename+".unreadable").Length>0)
+						storage.DeleteFile(filename+".unreadable");
+					storage.MoveFile(filename, filename+".unreadable");
 					objects=new Hashtable();
 				}
 			}
@@ -134,6 +140,42 @@ namespace SecureStorage
 				return ((System.Runtime.InteropServices.GuidAttribute)attributes[0]).Value;
 			}
 			return "secureStorage";
+		}
+		/// <summary>
+		/// Lets the formatter make only the types that the stores hold: the table with its strings,
+		/// numbers, flags and byte arrays, and the playlist with its sorted list of files and that list's
+		/// views of its keys and values.
+		/// </summary>
+		private class StoredTypesBinder : SerializationBinder
+		{
+			private static readonly String[] StoredTypes={"System.Collections.Hashtable",
+				"System.Collections.Generic.SortedList`2", "System.Collections.Generic.SortedList`2+KeyList",
+				"System.Collections.Generic.SortedList`2+ValueList", "System.Collections.Generic.GenericComparer`1",
+				"iPod_Manager.MusicLibrary", "iPod_Manager.MusicLibrary+SortingMode", "iPod_Manager.MusicFile"};
+			public override Type BindToType(String assemblyName, String typeName)
+			{
+				Type type=Type.GetType(typeName+", "+assemblyName, true);
+				if(!IsStored(type))
+					throw new SerializationException(typeName+" is no type that the storage holds.");
+				return type;
+			}
+			private static bool IsStored(Type type)
+			{
+				if(type.IsArray)
+					return IsStored(type.GetElementType());
+				if(type.IsPrimitive || type==typeof(String))
+					return true;
+				if(type.IsGenericType)
+				{
+					foreach(Type argument in type.GetGenericArguments())
+					{
+						if(!IsStored(argument))
+							return false;
+					}
+					type=type.GetGenericTypeDefinition();
+				}
+				return Array.IndexOf(StoredTypes, type.FullName)>=0;
+			}
 		}
 		public object LoadObject(object key)
 		{

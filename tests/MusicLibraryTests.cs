@@ -54,6 +54,7 @@ namespace Tests
 
             Assert.True(library.ContainsArtistTileAlbum("Abba", "Gold", "Song"));
             Assert.False(library.ContainsArtistTileAlbum("Abba", "Gold", "Other"));
+            Assert.False(library.ContainsArtistTileAlbum("Abba", "Gold", null));
             Assert.False(library.ContainsArtistTileAlbum("Abba", "Silver", "Song"));
             Assert.False(library.ContainsArtistTileAlbum("Bee", "Gold", "Song"));
             Assert.True(library.ContainsArtistTileAlbum("", "", "track"));

@@ -140,6 +140,23 @@ namespace Tests
                 Assert.False(Field<bool>(screen, "RepeatSong"));
                 Call(screen, "glassButtonRepeatAll_Click", null, EventArgs.Empty);
                 Assert.False(Field<bool>(screen, "Shuffle"));
+
+                // The last song ends by itself: playback stops and a row chosen then stays chosen.
+                Select(list, 2);
+                Call(screen, "glassButtonPlay_Click", null, EventArgs.Empty);
+                Field<MB.Controls.ColorSlider>(screen, "colorSliderPosition").Value = 5;
+                Call(screen, "colorSliderPosition_Scroll", null, null);
+                Pump(500);
+                Select(list, 0);
+                Pump(500);
+                Assert.Single(list.SelectedItems);
+                Assert.Equal("", Playing(screen));
+
+                // Loop Track on a file that cannot be opened ends playback.
+                File.Delete(((MusicFile)list.Items[0].Tag).Path);
+                Call(screen, "glassButtonRepeat_Click", null, EventArgs.Empty);
+                Call(screen, "glassButtonPlay_Click", null, EventArgs.Empty);
+                Assert.Equal("", Playing(screen));
             }
         }
 
@@ -272,7 +289,17 @@ namespace Tests
             Media.Mp3(folder, " - untagged.mp3", 1);
             using (MainMenu menu = new MainMenu(Copier.SearchIPod()))
             {
-                menu.Sync2Ipod(folder);
+                // A copy has just drained the queue; until the copy timer sees it, it holds the iPod.
+                // Should the sync wait past 5 s, the flag is cleared from outside so the test ends.
+                TransferToIpod screen = Field<TransferToIpod>(menu, "transferToIpod1");
+                screen.FilesToCopyToIPod.Enqueue(Media.Mp3(Media.NewFolder(), "new.mp3", 1, "-b 128 --tt New"));
+                Call(screen, "OnCopyToIPod", EventArgs.Empty);
+                Call(menu, "CopyToIPod");
+                System.Reflection.FieldInfo copying = typeof(MainMenu).GetField("copying", Members);
+                bool waitedOn = false;
+                using (new System.Threading.Timer(delegate { waitedOn = !Field<bool>(menu, "syncing"); copying.SetValue(menu, false); }, null, 5000, System.Threading.Timeout.Infinite))
+                    menu.Sync2Ipod(folder);
+                Assert.False(waitedOn);
                 string[] titles = new Copier("E", "").DataBase.TrackList.Tracks.Select(t => t.Title).ToArray();
                 Assert.DoesNotContain("Alpha", titles);
                 Assert.Single(titles, "Song");
@@ -376,15 +403,17 @@ namespace Tests
             string disc = Media.NewFolder();
             Media.Wav(disc, "01.wav", 1);
             Media.Wav(disc, "02.wav", 1);
+            Media.Wav(disc, "03.wav", 1);
             Environment.SetEnvironmentVariable(CD_Ripper.CDDrive.Variable, "Q=" + disc);
             string output = Media.NewFolder();
             using (MainMenu menu = new MainMenu(Copier.SearchIPod()))
             {
                 CreateMusicControl wizard = Show<CreateMusicControl>(menu, "createMusicControl1");
                 CheckedListBox tracks = Field<CheckedListBox>(wizard, "checkedListBoxCDTracks");
-                Assert.Equal(new object[] { "Track 1", "Track 2" }, tracks.Items.Cast<object>().ToArray());
+                Assert.Equal(new object[] { "Track 1", "Track 2", "Track 3" }, tracks.Items.Cast<object>().ToArray());
                 tracks.SetItemChecked(0, true);
                 tracks.SetItemChecked(1, true);
+                tracks.SetItemChecked(2, true);
                 Call(wizard, "glassButtonNext_Click", null, EventArgs.Empty);
 
                 Field<TextBox>(wizard, "textBoxCDOutputfolder").Text = output;
@@ -392,17 +421,24 @@ namespace Tests
                 Field<TextBox>(wizard, "textBoxCDArtist").Text = "Ann";
                 Field<TextBox>(wizard, "textBoxCDTitle").Text = "Intro";
                 Call(wizard, "glassButtonCDSaveTag_Click", null, EventArgs.Empty);
+                // No file can be named after this title, so track 2 keeps its ripped name.
                 Field<TextBox>(wizard, "textBoxCDArtist").Text = "";
+                Field<TextBox>(wizard, "textBoxCDTitle").Text = "A/B";
                 Call(wizard, "glassButtonCDStartRip_Click", null, EventArgs.Empty);
-                for (int wait = 0; wait < 100 && !Field<TableLayoutPanel>(wizard, "tableLayoutPanelRipCDTag").Visible; wait++)
-                    Pump(200);
+                Assert.Equal("Invalid Inputs", Answering(DialogResult.OK, delegate
+                {
+                    for (int wait = 0; wait < 100 && !Field<TableLayoutPanel>(wizard, "tableLayoutPanelRipCDTag").Visible; wait++)
+                        Pump(200);
+                }));
 
                 string first = output + "\\Ann - Intro.mp3";
-                string second = output + "\\Album - Track 2.mp3";
-                Assert.Equal(new[] { first, second }, wizard.RippedFiles);
+                string second = output + "\\Track 2.mp3";
+                string third = output + "\\Album - Track 3.mp3";
+                Assert.Equal(new[] { first, second, third }, wizard.RippedFiles);
                 TagLib.Tag tag = TagLib.File.Create(first).Tag;
                 Assert.Equal(new object[] { "Ann", "Intro", "Album", 1u }, new object[] { tag.FirstPerformer, tag.Title, tag.Album, tag.Track });
                 Assert.Equal(2u, TagLib.File.Create(second).Tag.Track);
+                Assert.Equal(3u, TagLib.File.Create(third).Tag.Track);
 
                 ComboBox genres = Field<ComboBox>(wizard, "comboBoxRipCDTaggingGenre");
                 Assert.Equal(TagLib.Genres.Audio.Length, genres.Items.Count);
@@ -413,10 +449,10 @@ namespace Tests
                 Field<CheckBox>(wizard, "checkBoxRipCDAddToLibrary").Checked = true;
                 Field<CheckBox>(wizard, "checkBoxRipCDAddToIPod").Checked = true;
                 Call(wizard, "glassButtonNext_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { first, second }, menu.FilesToCopy.Cast<string>().ToArray());
+                Assert.Equal(new[] { first, second, third }, menu.FilesToCopy.Cast<string>().ToArray());
                 MusicLibrary playlist = Field<PlayMusicControl>(menu, "playMusicControl1").Playlist;
-                Assert.True(playlist.ContainsFile(first) && playlist.ContainsFile(second));
-                Assert.Equal(2, ((MusicLibrary)new SecureStorage.Storage(true, "iPodManagerLibrary.bin").LoadObject("Playlist")).Files.Count);
+                Assert.True(playlist.ContainsFile(first) && playlist.ContainsFile(second) && playlist.ContainsFile(third));
+                Assert.Equal(3, ((MusicLibrary)new SecureStorage.Storage(true, "iPodManagerLibrary.bin").LoadObject("Playlist")).Files.Count);
             }
         }
 
@@ -447,6 +483,29 @@ namespace Tests
                 ((ListViewItem)Field<ListView>(browser, "list").Items[0]).Selected = true;
                 Call(musicScreen, "glassButtonNormalizeMusic_Click", null, EventArgs.Empty);
                 Assert.Equal("Done", Field<Label>(musicScreen, "lblStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void AddFileNamesAnUntitledSongAfterItsFile()
+        {
+            string song = Media.Mp3(Media.NewFolder(), " - untitled.mp3", 1);
+            using (MainMenu menu = new MainMenu("NO"))
+            {
+                TransferToIpod transfer = Field<TransferToIpod>(menu, "transferToIpod1");
+                ctlNormalizeMusic music = Field<ctlNormalizeMusic>(menu, "ctlNormalizeMusic1");
+                ctlNormalizeFolder folder = Field<ctlNormalizeFolder>(menu, "ctlNormalizeFolder1");
+                transfer.Library = new MusicLibrary(MusicLibrary.SortingMode.ArtistTitleSorting);
+                music.Library = new MusicLibrary(MusicLibrary.SortingMode.ArtistTitleSorting);
+                folder.Library = new MusicLibrary(MusicLibrary.SortingMode.ArtistTitleSorting);
+                Assert.Null(Answering(DialogResult.OK, delegate
+                {
+                    transfer.AddFile(song);
+                    music.AddFile(song);
+                    folder.AddFile(song);
+                }));
+                foreach (MusicLibrary library in new[] { transfer.Library, music.Library, folder.Library })
+                    Assert.Equal("untitled", library.Files.Single().Title);
             }
         }
 

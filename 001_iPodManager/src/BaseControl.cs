@@ -19,6 +19,9 @@ namespace iPod_Manager
 
         #endregion
 
+        // The bitmap that the last RecalcBackgroundImage call drew.
+        private Bitmap recalculatedImage;
+
         #region Constructors
 
         public BaseControl()
@@ -33,7 +36,7 @@ namespace iPod_Manager
         /// <summary>
         /// Replaces the background image with a copy drawn at the control's current size, so the
         /// stored image matches that size. Each call draws from the image left by the previous
-        /// call.
+        /// call, then releases the bitmap that the previous call drew.
         /// </summary>
         public void RecalcBackgroundImage()
         {
@@ -48,6 +51,9 @@ namespace iPod_Manager
                     g.DrawImage(this.BackgroundImage, 0, 0, this.Width, this.Height);
                     this.BackgroundImage = bmp;
                     g.Dispose();
+                    if (recalculatedImage != null)
+                        recalculatedImage.Dispose();
+                    recalculatedImage = bmp;
                 }
             }
         }

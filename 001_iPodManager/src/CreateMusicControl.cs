@@ -495,7 +495,9 @@ namespace iPod_Manager
             {
                 MessageBox.Show("Error initializing the ripper: \n\r\n\r" + ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            TagFiles();
+            // The tags and their text boxes belong to the UI thread, where the tag buttons change
+            // them, so the files are tagged there.
+            glassButtonNext.Invoke(new emtyDelegate(TagFiles));
 
             SetRemainingCDText("Finished!");
             SetButtonCDStartRipEnabled(true);
@@ -715,7 +717,12 @@ namespace iPod_Manager
 
                         File.Move(textBoxCDOutputfolder.Text + "\\Track " + tag.TrackNumer + ".mp3", textBoxCDOutputfolder.Text + "\\" + newFileName + ".mp3");
                     }
-                    catch { error = true; }
+                    catch
+                    {
+                        // The file keeps its ripped name, and that is the path handed on.
+                        error = true;
+                        newFileName = "Track " + tag.TrackNumer;
+                    }
 
                     RippedFiles.Add(textBoxCDOutputfolder.Text + "\\" + newFileName + ".mp3");
                 }
@@ -786,7 +793,10 @@ namespace iPod_Manager
                     // boxes.
                     listViewRipCDTagListView.Items[0].Selected = true;
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Error reading Tags: \n\r\n\r" + ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             else
             {

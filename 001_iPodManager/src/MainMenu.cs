@@ -32,7 +32,7 @@ namespace iPod_Manager
         /// CopyToIPod drains it on a worker thread, and timerCopyToIPod_Tick polls it once a
         /// second.
         /// </summary>
-        public Queue FilesToCopy = new Queue();
+        public Queue FilesToCopy = Queue.Synchronized(new Queue());
         /// <summary>
         /// True while a copy worker or a sync holds the device database. SyncThread and CopyToIPod
         /// each wait for the other to clear it before they start.
@@ -1116,7 +1116,8 @@ namespace iPod_Manager
             try
             {
                 iPod_Musictransfer.Copier.Restore(this.driveLetter, (string)FileName, new SetStatusDelegate(this.SetStatus));
-                this.FillIpodMusicLists();
+                // The lists belong to the UI thread, so they are refilled there.
+                this.Invoke(new emtyDelegate(this.FillIpodMusicLists));
             }
             catch(Exception ex)
             {
@@ -1158,7 +1159,11 @@ namespace iPod_Manager
             this.ShowStatusDialog("Analyzing Folder...");
             this.statusCtl.SetWaitingMessage("Analyzing Folder...");
             while (this.copying == true)
+            {
+                // The copy timer clears the flag, so its ticks must keep running meanwhile.
+                System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
+            }
             this.syncing = true;
             this.copying = true;
 			MainMenu.SyncSettings e = (MainMenu.SyncSettings)PassedSyncSettings;
@@ -1394,7 +1399,8 @@ namespace iPod_Manager
         /// <summary>
         /// Ticks every 1000 ms. While idle with files queued, it starts a copy worker. Once a copy
         /// has drained the queue, it clears the flag and saves the database once for the whole
-        /// batch. While a copy runs, it refreshes the progress bar.
+        /// batch; a sync holds the flag until it ends. While a copy runs, it refreshes the
+        /// progress bar.
         /// </summary>
         private void timerCopyToIPod_Tick(object sender, EventArgs e)
         {
@@ -1404,7 +1410,7 @@ namespace iPod_Manager
                 Thread copyToiPodThread = new Thread(new ThreadStart(this.CopyToIPod));
                 copyToiPodThread.Start();
             }
-            else if (this.copying == true && this.FilesToCopy.Count <= 0)
+            else if (this.copying == true && this.syncing == false && this.FilesToCopy.Count <= 0)
             {
                 this.copying = false;
                 this.copier.SaveDataBase();

@@ -134,7 +134,7 @@ namespace iPod_Manager
             // A null field and an empty field count as equal. An artist of "UNREADABLE TAGS"
             // matches an empty or null artist on either side.
             foreach (MusicFile f in Files)
-                if ((f.Title == Title || (f.Title == null && Title == "") || (f.Title == "" && Title == null) || (f.Title != null && Title == null)) && //Titel stimmt
+                if ((f.Title == Title || (f.Title == null && Title == "") || (f.Title == "" && Title == null) || (f.Title == null && Title == null)) && //Titel stimmt
                     (f.Album == Album || (f.Album == null && Album == "") || (f.Album == "" && Album == null) || (f.Album == null && Album == null)) && //Album stimmt
                     (f.Artist == Artist || (f.Artist == null && Artist == "") || (f.Artist == "" && Artist == null) || (f.Artist == null && Artist == null) || //Künstler sind gleich
                     (f.Artist == "UNREADABLE TAGS" && (Artist == "" || Artist == null)) || (Artist == "UNREADABLE TAGS" && (f.Artist == "" || f.Artist == null))))  //Unlesbare Tags gelten als leerer Künstler

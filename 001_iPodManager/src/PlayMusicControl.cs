@@ -244,8 +244,10 @@ namespace iPod_Manager
 				catch (Exception)
 				{
 					// A file the player cannot open or start is skipped, and the next track is
-					// chosen by the current play mode.
-					this.PlayNext();
+					// chosen by the current play mode. Loop Track would choose the same file
+					// again, so playback ends there.
+					if (!RepeatSong)
+						this.PlayNext();
 				}
 			}
 		}
@@ -329,12 +331,15 @@ namespace iPod_Manager
 		{
 			// PlayNext advances one row past playingIndex, so stepping back two lands on the
 			// previous track. Playing row 3 gives 1, and PlayNext then selects row 2. The floor of
-			// -1 makes PlayNext select row 0 when the first row is already playing.
+			// -1 makes PlayNext select row 0 when the first row is already playing. Loop Track
+			// makes PlayNext play playingIndex itself, so there it is one row further on.
 			playingIndex -= 2;
 			if (playingIndex < -1)
 			{
 				playingIndex = -1;
 			}
+			if (RepeatSong)
+				playingIndex++;
 			this.PlayNext();
 		}
 
@@ -346,14 +351,14 @@ namespace iPod_Manager
 				if (player != null)
 				{
 					player.Volume = muted ? 0 : colorSliderVolume.Value;
-					if (muted)
-					{
-						this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOn;
-					}
-					else
-					{
-						this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOff;
-					}
+				}
+				if (muted)
+				{
+					this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOn;
+				}
+				else
+				{
+					this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOff;
 				}
 			}
 			catch (Exception ex)
@@ -503,9 +508,11 @@ namespace iPod_Manager
 					this.labelRemaining.Text = "-" + remaining.Minutes + ":" + String.Format("{0,2}", remaining.Seconds).Replace(" ", "0");
 					// This also catches a position that stays just short of the duration. Duration
 					// 200.4 and position 200.0 leave 0.4 s, which rounds to 0 and shows "-0:00",
-					// so the next track starts.
+					// so the next track starts. The track is stopped first, so after the last one
+					// the timer no longer runs.
 					if (this.player.Position >= this.player.Duration || labelRemaining.Text == "-0:00")
 					{
+						this.Stop();
 						this.PlayNext();
 					}
 				}

@@ -116,8 +116,12 @@ namespace iPod_Manager
         private void StatusControl_Paint(Object sender, PaintEventArgs e)
         {
             // The region is rebuilt on every paint, so the rounded shape follows any resize of the
-            // control.
-            this.Region = new Region(CreateRoundRectangle(this.ClientRectangle, 20));
+            // control. The path and the region it replaces are released.
+            Region previous = this.Region;
+            using (GraphicsPath path = CreateRoundRectangle(this.ClientRectangle, 20))
+                this.Region = new Region(path);
+            if (previous != null)
+                previous.Dispose();
         }
 
         private GraphicsPath CreateRoundRectangle(Rectangle rectangle, int radius)

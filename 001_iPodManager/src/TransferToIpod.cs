@@ -503,7 +503,7 @@ namespace iPod_Manager {
 		
 		private void glassButtonAddFile_Click(object sender, EventArgs e) {
 			OpenFileDialog openFile = new OpenFileDialog();
-				openFile.Filter = "Music File|*.mp3; *.m4a; *.m4b; *.m4p; *.m4v; *.m4r; *.aac,; *.3gp; *.mp4";
+				openFile.Filter = "Music File|*.mp3; *.m4a; *.m4b; *.m4p; *.m4v; *.m4r; *.aac; *.3gp; *.mp4";
 				openFile.Multiselect = true;
 			
 			if (openFile.ShowDialog() == DialogResult.OK) {
@@ -534,8 +534,16 @@ namespace iPod_Manager {
 			if (openFolder.ShowDialog() == DialogResult.OK) {
 				Application.DoEvents();
 
-				// Every file is listed here; AddFile keeps only the music extensions.
-				string[] files = Directory.GetFiles(openFolder.SelectedPath, "*.*", SearchOption.AllDirectories);
+				// Every file is listed here; AddFile keeps only the music extensions. A subfolder that
+				// may not be read ends the click with a message.
+				string[] files;
+				try {
+					files = Directory.GetFiles(openFolder.SelectedPath, "*.*", SearchOption.AllDirectories);
+				}
+				catch (UnauthorizedAccessException ex) {
+					MessageBox.Show("Error adding folder: \n\r\n\r" + ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				
 				Application.DoEvents();
 				
@@ -577,7 +585,7 @@ namespace iPod_Manager {
 							MP3_Ripper.Tagger tag = new MP3_Ripper.Tagger(path);
 							
 							// get title tag or file name
-							string title = tag.Tag.Title.Length > 0 ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path);
+							string title = !String.IsNullOrEmpty(tag.Tag.Title) ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path);
 							
 							// trim dash and space from start of tag
 							while (title.StartsWith(" ") || title.StartsWith("-")) {

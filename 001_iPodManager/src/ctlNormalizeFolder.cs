@@ -64,7 +64,7 @@ namespace iPod_Manager
             OpenFileDialog Dlg = new OpenFileDialog();
             // AddFile checks the extension again, so a file picked with the filter switched off is
             // still ignored unless it is one of the nine music types.
-            Dlg.Filter = "Music File|*.mp3; *.m4a; *.m4b; *.m4p; *.m4v; *.m4r; *.aac,; *.3gp; *.mp4";
+            Dlg.Filter = "Music File|*.mp3; *.m4a; *.m4b; *.m4p; *.m4v; *.m4r; *.aac; *.3gp; *.mp4";
             Dlg.Multiselect = true;
             if (Dlg.ShowDialog() == DialogResult.OK)
             {
@@ -97,8 +97,18 @@ namespace iPod_Manager
             {
                 Application.DoEvents();
                 // This takes every file in every subfolder, whatever its type; AddFile drops the
-                // ones that are not music.
-                string[] files = Directory.GetFiles(Dlg.SelectedPath, "*.*", SearchOption.AllDirectories);
+                // ones that are not music. A subfolder that may not be read ends the click with a
+                // message.
+                string[] files;
+                try
+                {
+                    files = Directory.GetFiles(Dlg.SelectedPath, "*.*", SearchOption.AllDirectories);
+                }
+                catch (UnauthorizedAccessException Ex)
+                {
+                    MessageBox.Show("Error adding folder: \n\r\n\r" + Ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 Application.DoEvents();
                 int i = 0;
                 foreach (string File in files)
@@ -141,7 +151,7 @@ namespace iPod_Manager
 
                             tag = new MP3_Ripper.Tagger(path);
                             // An empty tag title falls back to the file name without extension.
-                            String title = tag.Tag.Title.Length > 0 ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path);
+                            String title = !String.IsNullOrEmpty(tag.Tag.Title) ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path);
                             // Leading spaces and dashes are stripped, so " - Intro" becomes
                             // "Intro". A title made only of these ends as an empty string, because
                             // StartsWith is false on an empty string.
@@ -224,7 +234,7 @@ namespace iPod_Manager
                     string path = this.flbFileBrowser.SelectedFiles[i];
                     MP3_Ripper.Tagger tag = new MP3_Ripper.Tagger(path);
 
-                    String title = tag.Tag.Title.Length > 0 ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path);
+                    String title = !String.IsNullOrEmpty(tag.Tag.Title) ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path);
                     while (title.StartsWith(" ") || title.StartsWith("-"))
                     {
                         title = title.Substring(1);
@@ -301,6 +311,7 @@ namespace iPod_Manager
 
                 // One Normalizer instance is reused for every file.
                 MP3_Ripper.Normalizer n = new MP3_Ripper.Normalizer();
+                bool error = false;
 
                 foreach (string file in files)
                 {
@@ -329,11 +340,13 @@ namespace iPod_Manager
                             double new_Peak = Math.Round(peaks[1], 1);
                             n.AdjustGain(file, new_dB, new statusDelegate(NormalizeStatus));
                         }
-                        catch { }
+                        catch { error = true; }
                     }
                 }
 
                 lblStatus.Text = "Done";
+                if (error)
+                    MessageBox.Show("Not all files could be normalized.", "Error Normalizing", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -94,7 +94,7 @@ namespace iPod_Manager
 		{
 			OpenFileDialog dlgOpen = new OpenFileDialog();
 
-			dlgOpen.Filter = "Music File|*.mp3; *.m4a; *.m4b; *.m4p; *.m4v; *.m4r; *.aac,; *.3gp; *.mp4";
+			dlgOpen.Filter = "Music File|*.mp3; *.m4a; *.m4b; *.m4p; *.m4v; *.m4r; *.aac; *.3gp; *.mp4";
 			dlgOpen.Multiselect = true;
 
 			if(dlgOpen.ShowDialog() == DialogResult.OK)
@@ -133,9 +133,18 @@ namespace iPod_Manager
 			if (folderDlg.ShowDialog() == DialogResult.OK)
 			{
 				Application.DoEvents();
-				// Enumerate the files
-				string[] files = Directory.GetFiles(folderDlg.SelectedPath, 
-					"*.*", SearchOption.AllDirectories );
+				// Enumerate the files; a subfolder that may not be read ends the click with a message
+				string[] files;
+				try
+				{
+					files = Directory.GetFiles(folderDlg.SelectedPath, 
+						"*.*", SearchOption.AllDirectories );
+				}
+				catch(UnauthorizedAccessException ex)
+				{
+					MessageBox.Show("Error adding folder: \n\r\n\r" + ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				Application.DoEvents();
 				int i = 0;
 				foreach ( string path in files)
@@ -173,7 +182,7 @@ namespace iPod_Manager
 						{
 							MP3_Ripper.Tagger tag = new MP3_Ripper.Tagger(path);
 
-							string strTitle = (tag.Tag.Title.Length > 0 ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path));
+							string strTitle = (!String.IsNullOrEmpty(tag.Tag.Title) ? tag.Tag.Title : Path.GetFileNameWithoutExtension(path));
 							// Strips leading spaces and dashes, so " - Song" becomes "Song"; a
 							// title made only of these ends as an empty string, and the loop stops
 							// there.
@@ -316,14 +325,15 @@ namespace iPod_Manager
 			if ( flbFileBrowser.ItemsSelectedCount > 0 )
 			{
 				MP3_Ripper.Normalizer nm = new MP3_Ripper.Normalizer();
+				bool error = false;
 				for(int i=0; i < flbFileBrowser.ItemsSelectedCount; i++)
 				{
 					// Shows a one-based position, e.g. "3/10" while the third of ten files is
 					// processed.
 					lblStatus.Text = (i+1)+"/"+flbFileBrowser.ItemsSelectedCount;
 					
-					// A file that fails to analyze or adjust is skipped without a message, and the
-					// loop goes on with the next selection.
+					// A file that fails to analyze or adjust is skipped, and the loop goes on with
+					// the next selection; one message at the end tells of any failure.
 					try
 					{
 						double[] db = nm.Analyze(flbFileBrowser.SelectedFiles[i],
@@ -336,9 +346,11 @@ namespace iPod_Manager
 						nm.AdjustGain(flbFileBrowser.SelectedFiles[i], diff,
 							new statusDelegate(this.NormalizeStatus));
 					}
-					catch{}
+					catch{ error = true; }
 				}
 				lblStatus.Text = "Done";
+				if(error)
+					MessageBox.Show("Not all files could be normalized.", "Error Normalizing", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

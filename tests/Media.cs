@@ -54,19 +54,23 @@ namespace Tests
 
         /// <summary>
         /// A two-second .m4a laid out as iTunes writes one: a 32-byte ftyp, moov (mvhd, trak with mdhd,
-        /// then udta with meta, hdlr and ilst), free space, then mdat.
+        /// then udta with meta, hdlr and ilst), free space, then mdat. With musicFirst, the ftyp is 24
+        /// bytes and mdat comes before moov, which ends the file, as other encoders write it.
         /// </summary>
-        public static string M4a(string folder, string name, string title, string artist)
+        public static string M4a(string folder, string name, string title, string artist, string date = null, bool musicFirst = false)
         {
             byte[] mdhd = Box("mdhd", new byte[4], new byte[8], BigEndian(44100), BigEndian(88200), new byte[] { 0x55, 0xC4, 0, 0 });
             byte[] hdlr = Box("hdlr", new byte[8], Text("mdirappl"), new byte[10]);
-            byte[] ilst = Box("ilst", Item("\u00A9nam", title), Item("\u00A9ART", artist));
+            byte[] ilst = Box("ilst", Item("\u00A9nam", title), Item("\u00A9ART", artist), date == null ? new byte[0] : Item("\u00A9day", date));
             byte[] mvhd = Box("mvhd", new byte[12], BigEndian(1000), BigEndian(2000), new byte[80]);
             byte[] moov = Box("moov", mvhd, Box("trak", Box("mdia", mdhd)), Box("udta", Box("meta", new byte[4], hdlr, ilst)));
             string path = Path.Combine(folder, name);
             using (FileStream file = File.Create(path))
             {
-                foreach (byte[] part in new byte[][] { Box("ftyp", Text("M4A "), new byte[4], Text("M4A mp42isom"), new byte[4]), moov, Box("free", new byte[256]), Box("mdat", new byte[16000]) })
+                byte[][] parts = { Box("ftyp", Text("M4A "), new byte[4], Text("M4A mp42isom"), new byte[4]), moov, Box("free", new byte[256]), Box("mdat", new byte[16000]) };
+                if (musicFirst)
+                    parts = new byte[][] { Box("ftyp", Text("M4A "), new byte[4], Text("M4A mp42")), Box("mdat", new byte[16000]), moov };
+                foreach (byte[] part in parts)
                     file.Write(part, 0, part.Length);
             }
             return path;

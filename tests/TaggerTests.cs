@@ -104,5 +104,27 @@ namespace Tests
             Assert.Equal(1999, tag.Year);
             Assert.Throws<Exception>(() => new AACTaggerOld(Path.ChangeExtension(m4a, ".mp3")));
         }
+
+        [Fact]
+        public void AACTaggerOldReadsOtherLayoutsAndSavesOnlyWhatFits()
+        {
+            string folder = Media.NewFolder();
+            string first = Media.M4a(folder, "first.m4a", "Title", "Artist", "2008-05-12T07:00:00Z", true);
+            AACTaggerOld tagger = new AACTaggerOld(first);
+            Assert.Equal(2008, tagger.Tag.Year);
+            string title = new string('t', 300);
+            tagger.Tag.Title = title;
+            tagger.SaveTags();
+            Assert.Equal(title, new AACTaggerOld(first).Tag.Title);
+            Assert.Equal(title, TagLib.File.Create(first).Tag.Title);
+
+            // Behind this moov there is room for 256 more bytes before the music data.
+            string m4a = Media.M4a(folder, "song.m4a", "Title", "Artist");
+            byte[] before = File.ReadAllBytes(m4a);
+            tagger = new AACTaggerOld(m4a);
+            tagger.Tag.Comments = new string('c', 400);
+            Assert.Throws<IOException>(() => tagger.SaveTags());
+            Assert.Equal(before, File.ReadAllBytes(m4a));
+        }
     }
 }

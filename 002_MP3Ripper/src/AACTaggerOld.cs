@@ -11,6 +11,7 @@ namespace MP3_Ripper
 		private long listPosition;
 		private long listSize;
 		private long moovOldSize;
+		private long moovPosition;
 		private long musicPosition;
 		private string file;
 
@@ -173,12 +174,18 @@ namespace MP3_Ripper
 			double Duration=(double)System.BitConverter.ToInt32(ChangeEndian(buffer),0)/(double)SamplingRate;
 			Length=(int)(Duration*1000);
 			double BytesInMillisecond=mdatSize/Length;
-			Bitrate=(int) Math.Round(BytesInMillisecond)*8;
+			Bitrate=(int) Math.Round(BytesInMillisecond*8);
 
-			//find moov size
-			f.Seek(32,SeekOrigin.Begin);
+			//find moov size; the top-level boxes are walked from the start of the file to moov
+			moovPosition=0;
+			f.Seek(0,SeekOrigin.Begin);
 			byte[] moovBytes=new byte[4];
-			f.Read(moovBytes,0,4);
+			byte[] moovName=new byte[4];
+			while(f.Read(moovBytes,0,4)==4 && f.Read(moovName,0,4)==4 && GetString(moovName)!="moov" && GetLength(moovBytes)>=8)
+			{
+				moovPosition+=GetLength(moovBytes);
+				f.Seek(moovPosition,SeekOrigin.Begin);
+			}
 			moovOldSize=GetLength(moovBytes);
 		
 			f.Seek(metaPosition,SeekOrigin.Begin);
@@ -200,13 +207,17 @@ namespace MP3_Ripper
 			metaBlock=new byte[metaSize];
 			f.Read(metaBlock,0,metaBlock.Length);
 			
-			//find mdat block
+			//find mdat block; where it comes before moov, the file ends after meta
 			string boxName="";
 			byte[] bufferSize,bufferName;
 			do
 			{
 				//mdat size
 				musicPosition=f.Position;
+				if(musicPosition==f.Length)
+				{
+					break;
+				}
 				bufferSize=new Byte[4];
 				bufferName=new byte[4];
 				if(f.Read(bufferSize,0,4)<4 || f.Read(bufferName,0,4)<4)
@@ -366,7 +377,8 @@ namespace MP3_Ripper
 						case "©day":
 						{
 							string yr=System.Text.Encoding.UTF8.GetString(element).Replace("\0","");
-							Year=Convert.ToInt32(yr);
+							//a full date such as 2008-05-12T07:00:00Z begins with its year
+							Year=Convert.ToInt32(yr.Length>4 ? yr.Substring(0,4) : yr);
 							break;
 						}
 						default:
@@ -402,12 +414,10 @@ namespace MP3_Ripper
 			{
 				byte[] data=GetBytes(tag.Album);
 				byte[] toWrite=new byte[data.Length+24];
-				CopyByteArrayTo(preffix,toWrite,0,0,4);
-				toWrite[3]=(byte)toWrite.Length;
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length),toWrite,0,0,4);
 				toWrite[4]=169;
 				CopyByteArrayTo(GetBytes("alb"),toWrite,0,5,3);
-				CopyByteArrayTo(preffix,toWrite,0,8,4);
-				toWrite[11]=(byte)(toWrite.Length-8);
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length-8),toWrite,0,8,4);
 				CopyByteArrayTo(tail,toWrite,0,12,4);
 				CopyByteArrayTo(postfix,toWrite,0,16,4);
 				toWrite[19]=0x1;
@@ -431,12 +441,10 @@ namespace MP3_Ripper
 			{
 				byte[] data=GetBytes(tag.Artist);
 				byte[] toWrite=new byte[data.Length+24];
-				CopyByteArrayTo(preffix,toWrite,0,0,4);
-				toWrite[3]=(byte)toWrite.Length;
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length),toWrite,0,0,4);
 				toWrite[4]=169;
 				CopyByteArrayTo(GetBytes("ART"),toWrite,0,5,3);
-				CopyByteArrayTo(preffix,toWrite,0,8,4);
-				toWrite[11]=(byte)(toWrite.Length-8);
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length-8),toWrite,0,8,4);
 				CopyByteArrayTo(tail,toWrite,0,12,4);
 				CopyByteArrayTo(postfix,toWrite,0,16,4);
 				toWrite[19]=0x1;
@@ -460,12 +468,10 @@ namespace MP3_Ripper
 			{
 				byte[] data=GetBytes(tag.Comments);
 				byte[] toWrite=new byte[data.Length+24];
-				CopyByteArrayTo(preffix,toWrite,0,0,4);
-				toWrite[3]=(byte)toWrite.Length;
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length),toWrite,0,0,4);
 				toWrite[4]=169;
 				CopyByteArrayTo(GetBytes("cmt"),toWrite,0,5,3);
-				CopyByteArrayTo(preffix,toWrite,0,8,4);
-				toWrite[11]=(byte)(toWrite.Length-8);
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length-8),toWrite,0,8,4);
 				CopyByteArrayTo(tail,toWrite,0,12,4);
 				CopyByteArrayTo(postfix,toWrite,0,16,4);
 				toWrite[19]=0x1;
@@ -514,12 +520,10 @@ namespace MP3_Ripper
 			{
 				byte[] data=GetBytes(tag.Genre);
 				byte[] toWrite=new byte[data.Length+24];
-				CopyByteArrayTo(preffix,toWrite,0,0,4);
-				toWrite[3]=(byte)toWrite.Length;
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length),toWrite,0,0,4);
 				toWrite[4]=169;
 				CopyByteArrayTo(GetBytes("gen"),toWrite,0,5,3);
-				CopyByteArrayTo(preffix,toWrite,0,8,4);
-				toWrite[11]=(byte)(toWrite.Length-8);
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length-8),toWrite,0,8,4);
 				CopyByteArrayTo(tail,toWrite,0,12,4);
 				CopyByteArrayTo(postfix,toWrite,0,16,4);
 				toWrite[19]=0x1;
@@ -542,12 +546,10 @@ namespace MP3_Ripper
 			{
 				byte[] data=GetBytes(tag.Title);
 				byte[] toWrite=new byte[data.Length+24];
-				CopyByteArrayTo(preffix,toWrite,0,0,4);
-				toWrite[3]=(byte)toWrite.Length;
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length),toWrite,0,0,4);
 				toWrite[4]=169;
 				CopyByteArrayTo(GetBytes("nam"),toWrite,0,5,3);
-				CopyByteArrayTo(preffix,toWrite,0,8,4);
-				toWrite[11]=(byte)(toWrite.Length-8);
+				CopyByteArrayTo(GetSizeBytes(toWrite.Length-8),toWrite,0,8,4);
 				CopyByteArrayTo(tail,toWrite,0,12,4);
 				CopyByteArrayTo(postfix,toWrite,0,16,4);
 				toWrite[19]=0x1;
@@ -619,6 +621,19 @@ namespace MP3_Ripper
 				tagValues.Add("©day",me);
 			}
 	
+			//the new moov has to end where the music data begins or leave room for a 'free' block
+			//before it, else it would write over the boxes that follow; a moov that ends the file
+			//may grow, and where it shrinks the 'free' block needs room too
+			long newMoovEnd=moovPosition+moovOldSize-metaBlock.Length+8+33+5+8;
+			foreach(metaElement element in tagValues.Values)
+			{
+				newMoovEnd+=element.Data.Length;
+			}
+			if((newMoovEnd>musicPosition && musicPosition<new FileInfo(file).Length) || (newMoovEnd<musicPosition && newMoovEnd+8>musicPosition))
+			{
+				throw new IOException("The tags do not fit into the free space before the music data.");
+			}
+
 			Stream f=File.OpenWrite(@file);
 			//write ilst block in file
 			f.Seek(metaPosition+listPosition+8,SeekOrigin.Begin);
@@ -649,15 +664,15 @@ namespace MP3_Ripper
 
 			//new moov size
 			int newMdtaSize=(int)moovOldSize+(newMetaSize-metaBlock.Length);
-			f.Seek(32,SeekOrigin.Begin);
+			f.Seek(moovPosition,SeekOrigin.Begin);
 			byte[] yyyyy=new byte[] {(byte) (newMdtaSize/16777216%256),(byte) (newMdtaSize/65536%256),(byte) (newMdtaSize/256%256),(byte) (newMdtaSize%256)};
 			f.Write(yyyyy,0,4);
 
 			//fill the gap before music data with a 'free' block
-			if(newMdtaSize+32<musicPosition)
+			if(newMdtaSize+moovPosition<musicPosition)
 			{
-				f.Seek(newMdtaSize+32,SeekOrigin.Begin);
-				int blockSize=(int)musicPosition-newMdtaSize-32;
+				f.Seek(newMdtaSize+moovPosition,SeekOrigin.Begin);
+				int blockSize=(int)(musicPosition-newMdtaSize-moovPosition);
 				byte[] yyyyyy=new byte[] {(byte) (blockSize/16777216%256),(byte) (blockSize/65536%256),(byte) (blockSize/256%256),(byte) (blockSize%256)};
 				f.Write(yyyyyy,0,4);
 				f.Write(new byte[]{102,114,101,101},0,4);
@@ -699,6 +714,14 @@ namespace MP3_Ripper
 			{
 				Target[i]=Source[SourceStartIndex+i-TargetStartIndex];
 			}
+		}
+
+		/// <summary>
+		/// Gives a box size as its 4 bytes, highest first
+		/// </summary>
+		private byte[] GetSizeBytes(int Size)
+		{
+			return new byte[] {(byte) (Size/16777216%256),(byte) (Size/65536%256),(byte) (Size/256%256),(byte) (Size%256)};
 		}
 
 		private byte[] GetBytes(string Text)

@@ -84,6 +84,8 @@ namespace MP3_Ripper
                 }
                 Thread.Sleep(10);
             }
+            //mp3gain has ended, so its process is released
+            mp3Gain.Close();
 
             if (Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".mp3")
             {
@@ -139,7 +141,7 @@ namespace MP3_Ripper
                     peak = -1;
                 }
             }
-            else if (Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".aax" || Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".m4a")
+            else if (Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".aac" || Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".m4a")
             {
                 //for AAC's
                 Stream aac = File.OpenRead(Mp3orAACFileToAnalyze);
@@ -397,6 +399,8 @@ namespace MP3_Ripper
                 }
                 Thread.Sleep(10);
             }
+            //mp3gain has ended, so its process is released
+            mp3Gain.Close();
 
 
                 if (Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".mp3")
@@ -453,7 +457,7 @@ namespace MP3_Ripper
                         peak = -1;
                     }
                 }
-                else if (Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".aax" || Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".m4a")
+                else if (Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".aac" || Path.GetExtension(Mp3orAACFileToAnalyze).ToLower() == ".m4a")
                 {
                     //for AAC's
                     Stream aac = File.OpenRead(Mp3orAACFileToAnalyze);
@@ -726,6 +730,8 @@ namespace MP3_Ripper
                 }
                 Thread.Sleep(10);
             }
+            //mp3gain has ended, so its process is released
+            mp3Gain.Close();
 
             //make time in progressbar go away
             status.DynamicInvoke(100);
@@ -782,6 +788,8 @@ namespace MP3_Ripper
                 }
                 Thread.Sleep(10);
             }
+            //mp3gain has ended, so its process is released
+            mp3Gain.Close();
         }
         //This part starts MP3Gain with idle priority and waits for it to exit
         private void WaitForMP3GainExit(Object mp3Gain)

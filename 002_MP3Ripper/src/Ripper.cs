@@ -89,9 +89,11 @@ namespace MP3_Ripper
 					mp3encoder.Close();
 					OutputStream.Close();
 					cdDrive.UnLockCD();
+					cdDrive.Close();
 				}
 			}
 			OutputStream.Close();
+			cdDrive.Close();
 			return false;
 		}
 

@@ -11,8 +11,9 @@ namespace Tests
         [Fact]
         public void PlaysPausesResumesStopsAndPlaysAgain()
         {
-            Player player = new Player(Media.Mp3(Media.NewFolder(), "song.mp3", 5));
-            Assert.Equal(5, player.Duration);
+            string song = Media.Mp3(Media.NewFolder(), "song.mp3", 5);
+            Player player = new Player(song);
+            Assert.Equal((int)TagLib.File.Create(song).Properties.Duration.TotalMilliseconds / 1000.0, player.Duration);
             player.Play();
             Assert.Equal(StateFlags.Running, player.PlayingState);
             Thread.Sleep(300);
@@ -72,20 +73,24 @@ namespace Tests
         }
 
         [Fact]
-        public void Mp4PlaysAsVideoOnThePanel()
+        public void VideoPlaysOnThePanelAgainAfterStop()
         {
             Panel panel = new Panel();
             panel.Visible = false;
-            Player player = new Player(Media.M4a(Media.NewFolder(), "clip.mp4", "Clip", "Maker"), panel);
+            Player player = new Player(Media.M4a(Media.NewFolder(), "clip.M4V", "Clip", "Maker"), panel);
             Assert.True(panel.Visible);
             Assert.Equal(2, player.Duration);
             player.Play();
             Thread.Sleep(200);
             Assert.True(player.Position > 0);
             player.Volume = 50;
+            Assert.Equal(50, player.Volume);
             player.Stop();
             Assert.False(panel.Visible);
             Assert.Equal(StateFlags.Stopped, player.PlayingState);
+            player.Play();
+            Assert.True(panel.Visible);
+            Assert.Same(panel, ((Video)typeof(Player).GetField("video", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(player)).Owner);
         }
     }
 }

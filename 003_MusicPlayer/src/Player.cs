@@ -99,7 +99,7 @@ namespace MusicPlayer
                     int duration = (int)tags.Properties.Duration.TotalMilliseconds;
                     if (duration != 0)
                     {
-                        return duration / 1000;
+                        return duration / 1000.0;
                     }
                     else
                     {
@@ -300,7 +300,7 @@ namespace MusicPlayer
         {
             get
             {
-                return (int)(Math.Pow(10, (((float)audio.Volume + 10000.0) / 2500.0)) / 100.0);
+                return (int)(Math.Pow(10, (((float)(isVideo == false ? audio.Volume : video.Audio.Volume) + 10000.0) / 2500.0)) / 100.0);
             }
             set
             {
@@ -308,7 +308,7 @@ namespace MusicPlayer
                 {
                     if (isVideo == false)
                     {
-                        if (audio.Playing == true)
+                        if (stopped == false)
                         {
                             int newvol = (int)((Math.Log10((double)(value * 100)) * 2500.0) - 10000);
                             if (value > 0)
@@ -330,7 +330,7 @@ namespace MusicPlayer
                     }
                     else
                     {
-                        if (video.Playing == true)
+                        if (stopped == false)
                         {
                             int newvol = (int)((Math.Log10((double)(value * 100)) * 2500.0) - 10000);
                             if (value > 0)
@@ -381,7 +381,7 @@ namespace MusicPlayer
         {
             file = AudioFileToPlay;
 
-            if (System.IO.Path.GetExtension(AudioFileToPlay).ToLower() == ".mp4" || System.IO.Path.GetExtension(AudioFileToPlay) == ".3gp" || System.IO.Path.GetExtension(AudioFileToPlay) == ".m4v")
+            if (System.IO.Path.GetExtension(AudioFileToPlay).ToLower() == ".mp4" || System.IO.Path.GetExtension(AudioFileToPlay).ToLower() == ".3gp" || System.IO.Path.GetExtension(AudioFileToPlay).ToLower() == ".m4v")
             {
                 video = new Video(AudioFileToPlay);
                 isVideo = true;
@@ -406,6 +406,8 @@ namespace MusicPlayer
                 else
                 {
                     video = new Video(file);
+                    video.Owner = VideoControl;
+                    VideoControl.Visible = true;
                 }
                 stopped = false;
             }

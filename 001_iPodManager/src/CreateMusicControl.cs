@@ -242,6 +242,9 @@ namespace iPod_Manager
 
             try
             {
+                // The drive opened for the previous choice is closed before the next is opened.
+                if (CdDrive != null)
+                    CdDrive.Close();
                 CdDrive = new CDDrive();
 
                 // Drive items are chars, so the first character of the text is the drive letter.
@@ -980,7 +983,8 @@ namespace iPod_Manager
                     {
                         OnAddRippedFilesToLibrary();
                     }
-                    if (this.checkBoxRipCDAddToIPod.Checked)
+                    // A box checked on an earlier run stays checked when the iPod has gone since.
+                    if (this.checkBoxRipCDAddToIPod.Checked && this.checkBoxRipCDAddToIPod.Enabled)
                     {
                         OnAddRippedFilesToIPod();
                     }

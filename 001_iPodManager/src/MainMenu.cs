@@ -1000,7 +1000,7 @@ namespace iPod_Manager
 
                         this.Enable();
                         
-                        Stream myStream;
+                        Stream myStream = null;
                         XmlSerializer mySerializer;
                         try
                         {
@@ -1013,6 +1013,8 @@ namespace iPod_Manager
                         }
                         catch (Exception ex)
                         {
+                            if (myStream != null)
+                                myStream.Close();
                             MessageBox.Show("Error saving backup result: \n\r\n\r" + ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             this.statusCtl.Visible = false;
                             isBusy = false;
@@ -1268,6 +1270,7 @@ namespace iPod_Manager
 				// even if copying fails later.
 				this.copier.SaveDataBase();
 				i = 0;
+				bool copyFailed = false;
 				foreach (MusicFile f in FolderLibrary.Files)
 				{
 					i++;
@@ -1279,8 +1282,10 @@ namespace iPod_Manager
 						this.copier.CopyToiPod(f.Path);
 						System.Windows.Forms.Application.DoEvents();
 					}
-					catch { }
+					catch { copyFailed = true; }
 				}
+				if (copyFailed)
+					MessageBox.Show("Not all files of the folder could be copied to the iPod.", "Error Syncing iPod", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.statusCtl.SetStatus(100.0);
 				this.ShowStatusDialog("Finalizing Synchronization...");
 				this.statusCtl.SetNonStatusMessage("Finalizing Synchronization...");
@@ -1297,7 +1302,12 @@ namespace iPod_Manager
 					this.statusCtl.SetStatus(i / (this.copier.DataBase.TrackList.Tracks.Count + 1d) * 100d);
 					try
 					{
-						if (!FolderLibrary.ContainsArtistTileAlbum(t.Artist, t.Album, t.Title))
+						string name = t.Title.Length > 0 ? t.Title : System.IO.Path.GetFileNameWithoutExtension(t.Location);
+						while (name.StartsWith(" ") || name.StartsWith("-"))
+						{
+							name = name.Substring(1);
+						}
+						if (!FolderLibrary.ContainsArtistTileAlbum(t.Artist, t.Album, name))
 						{
 							// i - 1 is the zero-based position of this track in the database list,
 							// which CopyToPC takes as its index.

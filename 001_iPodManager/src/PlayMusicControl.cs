@@ -552,6 +552,7 @@ namespace iPod_Manager
 				// Sub-item 4 is the Path column.
 				TagEditControl edit = new TagEditControl(listViewPlaylist.SelectedItems[0].SubItems[4].Text);
 				edit.ShowDialog();
+				edit.Dispose();
 			}
 		}
 

@@ -743,6 +743,7 @@ namespace iPod_Manager {
         // Only the first selected file is opened for editing.
         TagEditControl tagEditor = new TagEditControl(flbFileBrowser.SelectedFiles[0]);
         tagEditor.ShowDialog();
+        tagEditor.Dispose();
       }
     }
 

@@ -388,6 +388,7 @@ namespace iPod_Manager
 				// Only the first selected file is opened for editing.
 				TagEditControl tec = new TagEditControl(flbFileBrowser.SelectedFiles[0]);
 				tec.ShowDialog();
+				tec.Dispose();
 			}
 		}
 

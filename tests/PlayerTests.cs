@@ -90,7 +90,7 @@ namespace Tests
             Assert.Equal(StateFlags.Stopped, player.PlayingState);
             player.Play();
             Assert.True(panel.Visible);
-            Assert.Same(panel, ((Video)typeof(Player).GetField("video", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(player)).Owner);
+            Assert.Same(panel, MainMenuTests.Field<Video>(player, "video").Owner);
         }
     }
 }

@@ -60,8 +60,7 @@ namespace SecureStorage
 				{
 					isfs.Close();
 					// The unreadable file is kept aside, so the next save does not write over it.
-					if(storage.GetFileNames(filename+".unreadable").Length>0)
-						storage.DeleteFile(filename+".unreadable");
+					DeleteFile(filename+".unreadable");
 					storage.MoveFile(filename, filename+".unreadable");
 					objects=new Hashtable();
 				}

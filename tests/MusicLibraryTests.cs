@@ -52,13 +52,13 @@ namespace Tests
             MusicFile untagged = File("b", "UNREADABLE TAGS", "track", null);
             library.AddFile(untagged);
 
-            Assert.True(library.ContainsArtistTileAlbum("Abba", "Gold", "Song"));
-            Assert.False(library.ContainsArtistTileAlbum("Abba", "Gold", "Other"));
-            Assert.False(library.ContainsArtistTileAlbum("Abba", "Gold", null));
-            Assert.False(library.ContainsArtistTileAlbum("Abba", "Silver", "Song"));
-            Assert.False(library.ContainsArtistTileAlbum("Bee", "Gold", "Song"));
-            Assert.True(library.ContainsArtistTileAlbum("", "", "track"));
-            Assert.True(library.ContainsArtistTileAlbum(null, null, "track"));
+            Assert.True(library.ContainsArtistTitleAlbum("Abba", "Gold", "Song"));
+            Assert.False(library.ContainsArtistTitleAlbum("Abba", "Gold", "Other"));
+            Assert.False(library.ContainsArtistTitleAlbum("Abba", "Gold", null));
+            Assert.False(library.ContainsArtistTitleAlbum("Abba", "Silver", "Song"));
+            Assert.False(library.ContainsArtistTitleAlbum("Bee", "Gold", "Song"));
+            Assert.True(library.ContainsArtistTitleAlbum("", "", "track"));
+            Assert.True(library.ContainsArtistTitleAlbum(null, null, "track"));
         }
     }
 }

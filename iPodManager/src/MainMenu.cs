@@ -1251,7 +1251,7 @@ namespace iPod_Manager
 						// and cleaned title. Location uses ':' as a separator:
 						// ":iPod_Control:Music:F00:x.mp3" becomes
 						// "E:\iPod_Control\Music\F00\x.mp3".
-						if (!FolderLibrary.ContainsArtistTileAlbum(t.Artist, t.Album, name))
+						if (!FolderLibrary.ContainsArtistTitleAlbum(t.Artist, t.Album, name))
 						{
 							string loc = t.Location;
 							loc = loc.Replace(":", "\\");
@@ -1307,7 +1307,7 @@ namespace iPod_Manager
 						{
 							name = name.Substring(1);
 						}
-						if (!FolderLibrary.ContainsArtistTileAlbum(t.Artist, t.Album, name))
+						if (!FolderLibrary.ContainsArtistTitleAlbum(t.Artist, t.Album, name))
 						{
 							// i - 1 is the zero-based position of this track in the database list,
 							// which CopyToPC takes as its index.

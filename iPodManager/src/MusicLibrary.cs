@@ -129,7 +129,7 @@ namespace iPod_Manager
         /// <param name="Album">Das Album, das überprüft werden soll.</param>
         /// <param name="Title">Der Titel, der überprüft werden soll.</param>
         /// <returns>True, wenn alle 3 Kriterien treffen, andernfalls false.</returns>
-        public bool ContainsArtistTileAlbum(string Artist, string Album, string Title)
+        public bool ContainsArtistTitleAlbum(string Artist, string Album, string Title)
         {
             // A null field and an empty field count as equal. An artist of "UNREADABLE TAGS"
             // matches an empty or null artist on either side.

@@ -458,7 +458,7 @@ namespace iPod_Manager {
       this.Controls.Add(this.glassButtonAddToPlaylist);
       this.Name = "TransferToIpod";
       this.Load += new System.EventHandler(this.TransferToIpod_Load);
-      this.VisibleChanged += new System.EventHandler(this.ManageMusicControl_VisibleChanged);
+      this.VisibleChanged += new System.EventHandler(this.TransferToIpod_VisibleChanged);
       this.ResumeLayout(false);
       this.PerformLayout();
 
@@ -475,7 +475,7 @@ namespace iPod_Manager {
 			}
 		}
 		
-		private void ManageMusicControl_VisibleChanged(object sender, EventArgs e) {
+		private void TransferToIpod_VisibleChanged(object sender, EventArgs e) {
 		}
 		
 		public void Actualize() {

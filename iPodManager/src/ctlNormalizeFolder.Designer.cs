@@ -287,8 +287,8 @@ namespace iPod_Manager
             this.Controls.Add(this.glassButtonNormalizeMusic);
             this.Controls.Add(this.prbProgress);
             this.Name = "ctlNormalizeFolder";
-            this.Load += new System.EventHandler(this.ctlNormalizeMusic_Load);
-            this.VisibleChanged += new System.EventHandler(this.ManageMusicControl_VisibleChanged);
+            this.Load += new System.EventHandler(this.ctlNormalizeFolder_Load);
+            this.VisibleChanged += new System.EventHandler(this.ctlNormalizeFolder_VisibleChanged);
             this.contextMenuStripLibrary.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -25,7 +25,7 @@ namespace iPod_Manager
             InitializeComponent();
         }
 
-        private void ManageMusicControl_VisibleChanged(object sender, EventArgs e)
+        private void ctlNormalizeFolder_VisibleChanged(object sender, EventArgs e)
         {
 
         }
@@ -266,8 +266,8 @@ namespace iPod_Manager
         {
             // Only Playlist is written, under the key "Playlist"; Library is not stored by this
             // method.
-            SecureStorage.Storage Coffin = new SecureStorage.Storage(true, "iPodManagerLibrary.bin");
-            Coffin.SaveObject("Playlist", Playlist);
+            SecureStorage.Storage storage = new SecureStorage.Storage(true, "iPodManagerLibrary.bin");
+            storage.SaveObject("Playlist", Playlist);
         }
 
         private void editTagsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -279,7 +279,7 @@ namespace iPod_Manager
 
         }
 
-        private void ctlNormalizeMusic_Load(object sender, EventArgs e)
+        private void ctlNormalizeFolder_Load(object sender, EventArgs e)
         {
             this.flbFileBrowser.FileViewHide();
         }

@@ -51,7 +51,7 @@ namespace iPod_Manager
 			InitializeComponent();
 		}
 
-		private void ManageMusicControl_VisibleChanged(object sender, EventArgs e)
+		private void ctlNormalizeMusic_VisibleChanged(object sender, EventArgs e)
 		{
 		}
 
@@ -687,7 +687,7 @@ namespace iPod_Manager
 			this.Controls.Add(this.prbProgress);
 			this.Name = "ctlNormalizeMusic";
 			this.Load += new System.EventHandler(this.ctlNormalizeMusic_Load);
-			this.VisibleChanged += new System.EventHandler(this.ManageMusicControl_VisibleChanged);
+			this.VisibleChanged += new System.EventHandler(this.ctlNormalizeMusic_VisibleChanged);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

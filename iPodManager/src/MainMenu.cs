@@ -1498,7 +1498,7 @@ namespace iPod_Manager
             foreach (string file in files)
             {
                 i++;
-                this.statusCtl.SetStatus(((double)i / (double)files.Length)*100);
+                this.statusCtl.SetStatus(((double)i / files.Length)*100);
                 Application.DoEvents();
                 if (System.IO.Path.GetExtension(file).ToLower() == ".mp3" |
                     System.IO.Path.GetExtension(file).ToLower() == ".m4a" |
@@ -1513,9 +1513,7 @@ namespace iPod_Manager
                     try
                     {
                         double[] result = n.AnalyzeNoStatus(file);
-                        Math.Round(result[0], 1);
                         double change = Math.Round(89.0 - result[0], 1);
-                        Math.Round(result[1], 1);
                         n.AdjustGainNoStatus(file, change);
                     }
                     catch { }

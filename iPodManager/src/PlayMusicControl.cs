@@ -354,11 +354,11 @@ namespace iPod_Manager
 				}
 				if (muted)
 				{
-					this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOn;
+					this.pbxMute.Image = Properties.Resources.btnMuteOn;
 				}
 				else
 				{
-					this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOff;
+					this.pbxMute.Image = Properties.Resources.btnMuteOff;
 				}
 			}
 			catch (Exception ex)
@@ -458,7 +458,7 @@ namespace iPod_Manager
 				{
 					player.Volume = colorSliderVolume.Value;
 					// Moving the volume slider always ends mute.
-					this.pbxMute.Image = this.pbxMute.Image = Properties.Resources.btnMuteOff;
+					this.pbxMute.Image = Properties.Resources.btnMuteOff;
 					this.muted = false;
 				}
 			}
@@ -678,7 +678,7 @@ namespace iPod_Manager
 		private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Setting Handled stops Enter from reaching the text box.
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Return)
 			{
 				e.Handled = true;
 				// The search handler ignores its arguments, so null is passed.

@@ -250,7 +250,7 @@ namespace iPod_Manager
                     }
                     else
                     {
-                        file.Typ = "MP3_CBR"; ;
+                        file.Typ = "MP3_CBR";
                     }
 
                     Playlist.AddFile(file);
@@ -333,11 +333,9 @@ namespace iPod_Manager
                         try
                         {
                             double[] peaks = n.Analyze(file, new statusDelegate(NormalizeStatus));
-                            double old_dB = Math.Round(peaks[0], 1);
                             // The gain is 89 minus the first analysed value, rounded to one
                             // decimal. For example, 92.34 gives -3.3 and 85 gives 4.0.
                             double new_dB = Math.Round(0.0 - peaks[0] + 89, 1);
-                            double new_Peak = Math.Round(peaks[1], 1);
                             n.AdjustGain(file, new_dB, new statusDelegate(NormalizeStatus));
                         }
                         catch { error = true; }

@@ -341,7 +341,6 @@ namespace iPod_Manager
 
 						//find difference
 						double diff = Math.Round((89-db[0]),1);
-						double ddb  = Math.Round(db[1], 1);
 
 						nm.AdjustGain(flbFileBrowser.SelectedFiles[i], diff,
 							new statusDelegate(this.NormalizeStatus));
@@ -399,7 +398,7 @@ namespace iPod_Manager
 
 		private void txtSearch_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13) // Has the user pressed enter?
+			if(e.KeyChar == (char)Keys.Return) // Has the user pressed enter?
 			{
 				// Marks the Enter key as handled so the text box does not process it further.
 				e.Handled = true;

@@ -647,34 +647,34 @@ namespace MP3_Ripper
 			}
 			//write new ilst size
 			f.Seek(metaPosition+listPosition,SeekOrigin.Begin);
-			byte[] yy=new byte[] {(byte) (newListSize/16777216%256),(byte) (newListSize/65536%256),(byte) (newListSize/256%256),(byte) (newListSize%256)};
-			f.Write(yy,0,4);
+			byte[] listSizeBytes=new byte[] {(byte) (newListSize/16777216%256),(byte) (newListSize/65536%256),(byte) (newListSize/256%256),(byte) (newListSize%256)};
+			f.Write(listSizeBytes,0,4);
 
 			//write new 'meta' size
 			int newMetaSize=newListSize+33+5+8;
 			f.Seek(metaPosition,SeekOrigin.Begin);
-			byte[] yyy=new byte[] {(byte) (newMetaSize/16777216%256),(byte) (newMetaSize/65536%256),(byte) (newMetaSize/256%256),(byte) (newMetaSize%256)};
-			f.Write(yyy,0,4);
+			byte[] metaSizeBytes=new byte[] {(byte) (newMetaSize/16777216%256),(byte) (newMetaSize/65536%256),(byte) (newMetaSize/256%256),(byte) (newMetaSize%256)};
+			f.Write(metaSizeBytes,0,4);
 
 			//write new size of the block holding 'meta'
-			int newMoovSize=newMetaSize+8;
+			int newUdtaSize=newMetaSize+8;
 			f.Seek(metaPosition-8,SeekOrigin.Begin);
-			byte[] yyyy=new byte[] {(byte) (newMoovSize/16777216%256),(byte) (newMoovSize/65536%256),(byte) (newMoovSize/256%256),(byte) (newMoovSize%256)};
-			f.Write(yyyy,0,4);
+			byte[] udtaSizeBytes=new byte[] {(byte) (newUdtaSize/16777216%256),(byte) (newUdtaSize/65536%256),(byte) (newUdtaSize/256%256),(byte) (newUdtaSize%256)};
+			f.Write(udtaSizeBytes,0,4);
 
 			//new moov size
-			int newMdtaSize=(int)moovOldSize+(newMetaSize-metaBlock.Length);
+			int newMoovSize=(int)moovOldSize+(newMetaSize-metaBlock.Length);
 			f.Seek(moovPosition,SeekOrigin.Begin);
-			byte[] yyyyy=new byte[] {(byte) (newMdtaSize/16777216%256),(byte) (newMdtaSize/65536%256),(byte) (newMdtaSize/256%256),(byte) (newMdtaSize%256)};
-			f.Write(yyyyy,0,4);
+			byte[] moovSizeBytes=new byte[] {(byte) (newMoovSize/16777216%256),(byte) (newMoovSize/65536%256),(byte) (newMoovSize/256%256),(byte) (newMoovSize%256)};
+			f.Write(moovSizeBytes,0,4);
 
 			//fill the gap before music data with a 'free' block
-			if(newMdtaSize+moovPosition<musicPosition)
+			if(newMoovSize+moovPosition<musicPosition)
 			{
-				f.Seek(newMdtaSize+moovPosition,SeekOrigin.Begin);
-				int blockSize=(int)(musicPosition-newMdtaSize-moovPosition);
-				byte[] yyyyyy=new byte[] {(byte) (blockSize/16777216%256),(byte) (blockSize/65536%256),(byte) (blockSize/256%256),(byte) (blockSize%256)};
-				f.Write(yyyyyy,0,4);
+				f.Seek(newMoovSize+moovPosition,SeekOrigin.Begin);
+				int blockSize=(int)(musicPosition-newMoovSize-moovPosition);
+				byte[] freeSizeBytes=new byte[] {(byte) (blockSize/16777216%256),(byte) (blockSize/65536%256),(byte) (blockSize/256%256),(byte) (blockSize%256)};
+				f.Write(freeSizeBytes,0,4);
 				f.Write(new byte[]{102,114,101,101},0,4);
 				
 				blockSize-=8;

@@ -150,13 +150,13 @@ namespace MusicPlayer
                 {
                     if(audio.Balance < 0)
                     {
-                        return (int)Math.Round(((Math.Pow(10.0, (((double)audio.Balance + 5000.0) / 1250.0))) - 5000.0) / 500.0);
+                        return (int)Math.Round(((Math.Pow(10.0, ((audio.Balance + 5000.0) / 1250.0))) - 5000.0) / 500.0);
 
                     }
                     else
                         if (audio.Balance > 0)
                         {
-                            return (int)Math.Round(-(((Math.Pow(10.0, (((double)-audio.Balance + 5000.0) / 1250.0)))) - 5000.0) / 500.0);
+                            return (int)Math.Round(-(((Math.Pow(10.0, ((-audio.Balance + 5000.0) / 1250.0)))) - 5000.0) / 500.0);
                         }
                         else
                             return audio.Balance;
@@ -165,13 +165,13 @@ namespace MusicPlayer
                 {
                     if (video.Audio.Balance < 0)
                     {
-                        return (int)Math.Round(((Math.Pow(10.0, (((double)video.Audio.Balance + 5000.0) / 1250.0))) - 5000.0) / 500.0);
+                        return (int)Math.Round(((Math.Pow(10.0, ((video.Audio.Balance + 5000.0) / 1250.0))) - 5000.0) / 500.0);
 
                     }
                     else
                         if (video.Audio.Balance > 0)
                         {
-                            return (int)Math.Round(-(((Math.Pow(10.0, (((double)-video.Audio.Balance + 5000.0) / 1250.0)))) - 5000.0) / 500.0);
+                            return (int)Math.Round(-(((Math.Pow(10.0, ((-video.Audio.Balance + 5000.0) / 1250.0)))) - 5000.0) / 500.0);
                         }
                         else
                             return video.Audio.Balance;
@@ -300,7 +300,7 @@ namespace MusicPlayer
         {
             get
             {
-                return (int)(Math.Pow(10, (((float)(isVideo == false ? audio.Volume : video.Audio.Volume) + 10000.0) / 2500.0)) / 100.0);
+                return (int)(Math.Pow(10, (((isVideo == false ? audio.Volume : video.Audio.Volume) + 10000.0) / 2500.0)) / 100.0);
             }
             set
             {
@@ -310,7 +310,7 @@ namespace MusicPlayer
                     {
                         if (stopped == false)
                         {
-                            int newvol = (int)((Math.Log10((double)(value * 100)) * 2500.0) - 10000);
+                            int newvol = (int)((Math.Log10(value * 100) * 2500.0) - 10000);
                             if (value > 0)
                             {
                                 if (newvol < 0)
@@ -332,7 +332,7 @@ namespace MusicPlayer
                     {
                         if (stopped == false)
                         {
-                            int newvol = (int)((Math.Log10((double)(value * 100)) * 2500.0) - 10000);
+                            int newvol = (int)((Math.Log10(value * 100) * 2500.0) - 10000);
                             if (value > 0)
                             {
                                 if (newvol < 0)

@@ -189,11 +189,11 @@ namespace SecureStorage
 		}
 		public void SavePassword(string name, String password)
 		{
-			byte[] _new=new byte[SaltSize+HashSize];
+			byte[] saltAndHash=new byte[SaltSize+HashSize];
 			Rfc2898DeriveBytes kdf=new Rfc2898DeriveBytes(password, SaltSize, Iterations);
-			Buffer.BlockCopy(kdf.Salt, 0, _new, 0, SaltSize);
-			Buffer.BlockCopy(kdf.GetBytes(HashSize), 0, _new, SaltSize, HashSize);
-			SaveObject(name, _new);
+			Buffer.BlockCopy(kdf.Salt, 0, saltAndHash, 0, SaltSize);
+			Buffer.BlockCopy(kdf.GetBytes(HashSize), 0, saltAndHash, SaltSize, HashSize);
+			SaveObject(name, saltAndHash);
 		}
 		public bool CheckPassword(string name, String password)
 		{

@@ -146,7 +146,7 @@ namespace iTunesDB
             long mhsd = Begin(w, "mhsd", MhsdHeader);
             w.Write(1);
             Pad(w, mhsd, MhsdHeader);
-            long mhlt = Begin(w, "mhlt", ListHeader, TrackList.Tracks.Count);
+            Begin(w, "mhlt", ListHeader, TrackList.Tracks.Count);
             foreach (iTunesTrackItem track in TrackList.Tracks)
                 WriteTrack(w, track);
             End(w, mhsd);

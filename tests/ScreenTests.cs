@@ -360,6 +360,29 @@ namespace Tests
         }
 
         [Fact]
+        public void RestoreFromAFileThatIsNoBackupHidesTheStatusPanel()
+        {
+            IPodWithTwoTracks();
+            string wrong = Path.Combine(Media.NewFolder(), "x.iPod");
+            File.WriteAllText(wrong, "no backup");
+            using (MainMenu menu = new MainMenu(Copier.SearchIPod()))
+            {
+                menu.blSplashShown = true;
+                menu.Show();
+                System.Threading.Thread restore = new System.Threading.Thread(file => Call(menu, "Restore", file));
+                restore.IsBackground = true;
+                Assert.Equal("Unhandled Exception", Answering(DialogResult.OK, delegate
+                {
+                    restore.Start(wrong);
+                    for (int wait = 0; wait < 100 && restore.IsAlive; wait++)
+                        Pump(100);
+                }));
+                Assert.False(restore.IsAlive);
+                Assert.False(Field<StatusControl>(menu, "statusCtl").Visible);
+            }
+        }
+
+        [Fact]
         public void SettingsKeepTheIPodsAutostartAndTheProgramsChoices()
         {
             IPodTests.StandIn("E");

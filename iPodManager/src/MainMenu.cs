@@ -1124,6 +1124,7 @@ namespace iPod_Manager
             catch(Exception ex)
             {
                 MessageBox.Show("Error during restore process: \n\r\n\r" + ex.Message, "Unhandled Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.statusCtl.Visible = false;
                 isBusy = false;
             }
             this.Enable();
